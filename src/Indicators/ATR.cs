@@ -64,3 +64,45 @@ namespace NinjaTrader.NinjaScript.Indicators
 		#endregion
 	}
 }
+
+#region NinjaScript generated code. Neither change nor remove.
+
+namespace NinjaTrader.NinjaScript.Indicators
+{
+	public partial class Indicator : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase
+	{
+		private ATR[] cacheATR;
+		public ATR ATR(int period)
+		{
+			return ATR(Input, period);
+		}
+
+		public ATR ATR(ISeries<double> input, int period)
+		{
+			if (cacheATR != null)
+				for (int idx = 0; idx < cacheATR.Length; idx++)
+					if (cacheATR[idx] != null && cacheATR[idx].Period == period && cacheATR[idx].EqualsInput(input))
+						return cacheATR[idx];
+			return CacheIndicator<ATR>(new ATR(){ Period = period }, input, ref cacheATR);
+		}
+	}
+}
+
+namespace NinjaTrader.NinjaScript.Strategies
+{
+	public partial class Strategy : NinjaTrader.Gui.NinjaScript.StrategyRenderBase
+	{
+		public Indicators.ATR ATR(int period)
+		{
+			return indicator.ATR(Input, period);
+		}
+
+		public Indicators.ATR ATR(ISeries<double> input , int period)
+		{
+			return indicator.ATR(input, period);
+		}
+	}
+}
+
+#endregion
+

@@ -1725,3 +1725,62 @@ namespace NinjaTrader.NinjaScript.Indicators
 		}
 	}
 }
+
+/// <summary>
+/// The series the Donchian channel is taken from. High_Low is AutoSelect under another name: the
+/// channel of the highs and lows.
+/// </summary>
+public enum TDmamaDonchianInput
+{
+	AutoSelect, Open, Close, Median, Typical, Weighted, High_Low = AutoSelect
+}
+
+/// <summary>
+/// The trend filter of the channel. Default is Breakouts, the first mode, under another name.
+/// </summary>
+public enum TDmamaDonchianTrendMode
+{
+	Breakouts, Fast, Slow, Composite, Default = Breakouts
+}
+
+#region NinjaScript generated code. Neither change nor remove.
+
+namespace NinjaTrader.NinjaScript.Indicators
+{
+	public partial class Indicator : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase
+	{
+		private DChannelTWST[] cacheDChannelTWST;
+		public DChannelTWST DChannelTWST(TDmamaDonchianInput selectedInput, int period, TDmamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			return DChannelTWST(Input, selectedInput, period, trendMode, multiplierFast, multiplierSlow);
+		}
+
+		public DChannelTWST DChannelTWST(ISeries<double> input, TDmamaDonchianInput selectedInput, int period, TDmamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			if (cacheDChannelTWST != null)
+				for (int idx = 0; idx < cacheDChannelTWST.Length; idx++)
+					if (cacheDChannelTWST[idx] != null && cacheDChannelTWST[idx].SelectedInput == selectedInput && cacheDChannelTWST[idx].Period == period && cacheDChannelTWST[idx].TrendMode == trendMode && cacheDChannelTWST[idx].MultiplierFast == multiplierFast && cacheDChannelTWST[idx].MultiplierSlow == multiplierSlow && cacheDChannelTWST[idx].EqualsInput(input))
+						return cacheDChannelTWST[idx];
+			return CacheIndicator<DChannelTWST>(new DChannelTWST(){ SelectedInput = selectedInput, Period = period, TrendMode = trendMode, MultiplierFast = multiplierFast, MultiplierSlow = multiplierSlow }, input, ref cacheDChannelTWST);
+		}
+	}
+}
+
+namespace NinjaTrader.NinjaScript.Strategies
+{
+	public partial class Strategy : NinjaTrader.Gui.NinjaScript.StrategyRenderBase
+	{
+		public Indicators.DChannelTWST DChannelTWST(TDmamaDonchianInput selectedInput, int period, TDmamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			return indicator.DChannelTWST(Input, selectedInput, period, trendMode, multiplierFast, multiplierSlow);
+		}
+
+		public Indicators.DChannelTWST DChannelTWST(ISeries<double> input , TDmamaDonchianInput selectedInput, int period, TDmamaDonchianTrendMode trendMode, double multiplierFast, double multiplierSlow)
+		{
+			return indicator.DChannelTWST(input, selectedInput, period, trendMode, multiplierFast, multiplierSlow);
+		}
+	}
+}
+
+#endregion
+

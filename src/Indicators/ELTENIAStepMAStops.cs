@@ -671,3 +671,53 @@ namespace NinjaTrader.NinjaScript.Indicators
 		#endregion
 	}
 }
+
+/// <summary>
+/// How the range-based step averages the bar ranges: equal weights (SMA) or linear weights (WMA).
+/// </summary>
+public enum STWST_MAAverageType2
+{
+	SMA, WMA
+}
+
+#region NinjaScript generated code. Neither change nor remove.
+
+namespace NinjaTrader.NinjaScript.Indicators
+{
+	public partial class Indicator : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase
+	{
+		private ELTENIAStepMAStops[] cacheELTENIAStepMAStops;
+		public ELTENIAStepMAStops ELTENIAStepMAStops(int length, int stepSize, int tenthPip, STWST_MAAverageType2 mAType, double kv, double percentage, bool highLow, int colorMode)
+		{
+			return ELTENIAStepMAStops(Input, length, stepSize, tenthPip, mAType, kv, percentage, highLow, colorMode);
+		}
+
+		public ELTENIAStepMAStops ELTENIAStepMAStops(ISeries<double> input, int length, int stepSize, int tenthPip, STWST_MAAverageType2 mAType, double kv, double percentage, bool highLow, int colorMode)
+		{
+			if (cacheELTENIAStepMAStops != null)
+				for (int idx = 0; idx < cacheELTENIAStepMAStops.Length; idx++)
+					if (cacheELTENIAStepMAStops[idx] != null && cacheELTENIAStepMAStops[idx].Length == length && cacheELTENIAStepMAStops[idx].StepSize == stepSize && cacheELTENIAStepMAStops[idx].TenthPip == tenthPip && cacheELTENIAStepMAStops[idx].MAType == mAType && cacheELTENIAStepMAStops[idx].Kv == kv && cacheELTENIAStepMAStops[idx].Percentage == percentage && cacheELTENIAStepMAStops[idx].HighLow == highLow && cacheELTENIAStepMAStops[idx].ColorMode == colorMode && cacheELTENIAStepMAStops[idx].EqualsInput(input))
+						return cacheELTENIAStepMAStops[idx];
+			return CacheIndicator<ELTENIAStepMAStops>(new ELTENIAStepMAStops(){ Length = length, StepSize = stepSize, TenthPip = tenthPip, MAType = mAType, Kv = kv, Percentage = percentage, HighLow = highLow, ColorMode = colorMode }, input, ref cacheELTENIAStepMAStops);
+		}
+	}
+}
+
+namespace NinjaTrader.NinjaScript.Strategies
+{
+	public partial class Strategy : NinjaTrader.Gui.NinjaScript.StrategyRenderBase
+	{
+		public Indicators.ELTENIAStepMAStops ELTENIAStepMAStops(int length, int stepSize, int tenthPip, STWST_MAAverageType2 mAType, double kv, double percentage, bool highLow, int colorMode)
+		{
+			return indicator.ELTENIAStepMAStops(Input, length, stepSize, tenthPip, mAType, kv, percentage, highLow, colorMode);
+		}
+
+		public Indicators.ELTENIAStepMAStops ELTENIAStepMAStops(ISeries<double> input , int length, int stepSize, int tenthPip, STWST_MAAverageType2 mAType, double kv, double percentage, bool highLow, int colorMode)
+		{
+			return indicator.ELTENIAStepMAStops(input, length, stepSize, tenthPip, mAType, kv, percentage, highLow, colorMode);
+		}
+	}
+}
+
+#endregion
+

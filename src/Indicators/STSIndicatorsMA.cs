@@ -710,3 +710,79 @@ namespace NinjaTrader.NinjaScript.Indicators
 		#endregion
 	}
 }
+
+/// <summary>
+/// How the range-based step of StepMaV73Beltazo averages the bar ranges: equal weights (SMA) or
+/// linear weights (WMA). A type of its own, apart from STWST_MAAverageType2.
+/// </summary>
+public enum ELTENIA_MAAverageType2
+{
+	SMA, WMA
+}
+
+#region NinjaScript generated code. Neither change nor remove.
+
+namespace NinjaTrader.NinjaScript.Indicators
+{
+	public partial class Indicator : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase
+	{
+		private StepMaV73Beltazo[] cacheStepMaV73Beltazo;
+		public StepMaV73Beltazo StepMaV73Beltazo(int length, int stepSize, int tenthPip, ELTENIA_MAAverageType2 mAType, double kv, double percentage, bool highLow, int colorMode)
+		{
+			return StepMaV73Beltazo(Input, length, stepSize, tenthPip, mAType, kv, percentage, highLow, colorMode);
+		}
+
+		public StepMaV73Beltazo StepMaV73Beltazo(ISeries<double> input, int length, int stepSize, int tenthPip, ELTENIA_MAAverageType2 mAType, double kv, double percentage, bool highLow, int colorMode)
+		{
+			if (cacheStepMaV73Beltazo != null)
+				for (int idx = 0; idx < cacheStepMaV73Beltazo.Length; idx++)
+					if (cacheStepMaV73Beltazo[idx] != null && cacheStepMaV73Beltazo[idx].Length == length && cacheStepMaV73Beltazo[idx].StepSize == stepSize && cacheStepMaV73Beltazo[idx].TenthPip == tenthPip && cacheStepMaV73Beltazo[idx].MAType == mAType && cacheStepMaV73Beltazo[idx].Kv == kv && cacheStepMaV73Beltazo[idx].Percentage == percentage && cacheStepMaV73Beltazo[idx].HighLow == highLow && cacheStepMaV73Beltazo[idx].ColorMode == colorMode && cacheStepMaV73Beltazo[idx].EqualsInput(input))
+						return cacheStepMaV73Beltazo[idx];
+			return CacheIndicator<StepMaV73Beltazo>(new StepMaV73Beltazo(){ Length = length, StepSize = stepSize, TenthPip = tenthPip, MAType = mAType, Kv = kv, Percentage = percentage, HighLow = highLow, ColorMode = colorMode }, input, ref cacheStepMaV73Beltazo);
+		}
+
+		private TWSTccI2[] cacheTWSTccI2;
+		public TWSTccI2 TWSTccI2(int period)
+		{
+			return TWSTccI2(Input, period);
+		}
+
+		public TWSTccI2 TWSTccI2(ISeries<double> input, int period)
+		{
+			if (cacheTWSTccI2 != null)
+				for (int idx = 0; idx < cacheTWSTccI2.Length; idx++)
+					if (cacheTWSTccI2[idx] != null && cacheTWSTccI2[idx].Period == period && cacheTWSTccI2[idx].EqualsInput(input))
+						return cacheTWSTccI2[idx];
+			return CacheIndicator<TWSTccI2>(new TWSTccI2(){ Period = period }, input, ref cacheTWSTccI2);
+		}
+	}
+}
+
+namespace NinjaTrader.NinjaScript.Strategies
+{
+	public partial class Strategy : NinjaTrader.Gui.NinjaScript.StrategyRenderBase
+	{
+		public Indicators.StepMaV73Beltazo StepMaV73Beltazo(int length, int stepSize, int tenthPip, ELTENIA_MAAverageType2 mAType, double kv, double percentage, bool highLow, int colorMode)
+		{
+			return indicator.StepMaV73Beltazo(Input, length, stepSize, tenthPip, mAType, kv, percentage, highLow, colorMode);
+		}
+
+		public Indicators.StepMaV73Beltazo StepMaV73Beltazo(ISeries<double> input , int length, int stepSize, int tenthPip, ELTENIA_MAAverageType2 mAType, double kv, double percentage, bool highLow, int colorMode)
+		{
+			return indicator.StepMaV73Beltazo(input, length, stepSize, tenthPip, mAType, kv, percentage, highLow, colorMode);
+		}
+
+		public Indicators.TWSTccI2 TWSTccI2(int period)
+		{
+			return indicator.TWSTccI2(Input, period);
+		}
+
+		public Indicators.TWSTccI2 TWSTccI2(ISeries<double> input , int period)
+		{
+			return indicator.TWSTccI2(input, period);
+		}
+	}
+}
+
+#endregion
+

@@ -75,3 +75,45 @@ namespace NinjaTrader.NinjaScript.Indicators
 		#endregion
 	}
 }
+
+#region NinjaScript generated code. Neither change nor remove.
+
+namespace NinjaTrader.NinjaScript.Indicators
+{
+	public partial class Indicator : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase
+	{
+		private VMA[] cacheVMA;
+		public VMA VMA(int period, int volatilityPeriod)
+		{
+			return VMA(Input, period, volatilityPeriod);
+		}
+
+		public VMA VMA(ISeries<double> input, int period, int volatilityPeriod)
+		{
+			if (cacheVMA != null)
+				for (int idx = 0; idx < cacheVMA.Length; idx++)
+					if (cacheVMA[idx] != null && cacheVMA[idx].Period == period && cacheVMA[idx].VolatilityPeriod == volatilityPeriod && cacheVMA[idx].EqualsInput(input))
+						return cacheVMA[idx];
+			return CacheIndicator<VMA>(new VMA(){ Period = period, VolatilityPeriod = volatilityPeriod }, input, ref cacheVMA);
+		}
+	}
+}
+
+namespace NinjaTrader.NinjaScript.Strategies
+{
+	public partial class Strategy : NinjaTrader.Gui.NinjaScript.StrategyRenderBase
+	{
+		public Indicators.VMA VMA(int period, int volatilityPeriod)
+		{
+			return indicator.VMA(Input, period, volatilityPeriod);
+		}
+
+		public Indicators.VMA VMA(ISeries<double> input , int period, int volatilityPeriod)
+		{
+			return indicator.VMA(input, period, volatilityPeriod);
+		}
+	}
+}
+
+#endregion
+

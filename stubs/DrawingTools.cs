@@ -1,0 +1,38 @@
+// Stand-in for the trading platform (the host that loads these scripts): its drawing tools.
+// Charts are not rebuilt, so each call returns a drawing object that nothing shows.
+#region Using declarations
+using System.Windows.Media;
+using NinjaTrader.Gui.Tools;
+#endregion
+
+namespace NinjaTrader.NinjaScript.DrawingTools
+{
+	public enum TextPosition { BottomLeft, BottomRight, Center, TopLeft, TopRight }
+
+	public class DrawingTool
+	{
+		public string Tag { get; set; }
+	}
+
+	public class TextFixed : DrawingTool { }
+	public class VerticalLine : DrawingTool { }
+	public class RegionHighlightY : DrawingTool { }
+
+	public static class Draw
+	{
+		public static TextFixed TextFixed(NinjaScriptBase owner, string tag, string text, TextPosition textPosition, Brush textBrush, SimpleFont font, Brush outlineBrush, Brush areaBrush, int areaOpacity)
+		{
+			return new TextFixed { Tag = tag };
+		}
+
+		public static VerticalLine VerticalLine(NinjaScriptBase owner, string tag, int barsAgo, Brush brush)
+		{
+			return new VerticalLine { Tag = tag };
+		}
+
+		public static RegionHighlightY RegionHighlightY(NinjaScriptBase owner, string tag, bool isAutoScale, double startY, double endY, Brush brush, Brush areaBrush, int areaOpacity)
+		{
+			return new RegionHighlightY { Tag = tag };
+		}
+	}
+}
