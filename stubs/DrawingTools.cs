@@ -17,6 +17,9 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 	public class TextFixed : DrawingTool { }
 	public class VerticalLine : DrawingTool { }
 	public class RegionHighlightY : DrawingTool { }
+	public class ArrowUp : DrawingTool { }
+	public class ArrowDown : DrawingTool { }
+	public class Line : DrawingTool { }
 
 	public static class Draw
 	{
@@ -28,6 +31,21 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 		public static VerticalLine VerticalLine(NinjaScriptBase owner, string tag, int barsAgo, Brush brush)
 		{
 			return new VerticalLine { Tag = tag };
+		}
+
+		public static ArrowUp ArrowUp(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush)
+		{
+			return new ArrowUp { Tag = tag };
+		}
+
+		public static ArrowDown ArrowDown(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush)
+		{
+			return new ArrowDown { Tag = tag };
+		}
+
+		public static Line Line(NinjaScriptBase owner, string tag, bool isAutoScale, int startBarsAgo, double startY, int endBarsAgo, double endY, Brush brush, Gui.DashStyleHelper dashStyle, int width)
+		{
+			return new Line { Tag = tag };
 		}
 
 		public static RegionHighlightY RegionHighlightY(NinjaScriptBase owner, string tag, bool isAutoScale, double startY, double endY, Brush brush, Brush areaBrush, int areaOpacity)

@@ -24,6 +24,18 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 		}
 
+		/// <summary>Weights window … 1 over the last window values, the newest weighing most.</summary>
+		protected static double WeightedAverage(ISeries<double> series, int window)
+		{
+			double sum = 0, weights = 0;
+			for (int i = 0; i < window; i++)
+			{
+				sum += (window - i) * series[i];
+				weights += window - i;
+			}
+			return sum / weights;
+		}
+
 		/// <summary>How many bars the window holds on this bar.</summary>
 		protected int Window { get { return Math.Min(Period, CurrentBar + 1); } }
 	}
@@ -79,17 +91,103 @@ namespace NinjaTrader.NinjaScript.Indicators
 		}
 	}
 
+	/// <summary>Weighted moving average: weights period … 1, the newest bar weighing most.</summary>
+	public class WMA : PeriodIndicator
+	{
+		protected override void OnBarUpdate() { Value[0] = WeightedAverage(Input, Window); }
+	}
+
+	/// <summary>Volume-weighted moving average.</summary>
+	public class VWMA : PeriodIndicator
+	{
+		protected override void OnBarUpdate()
+		{
+			double sum = 0, volume = 0;
+			for (int i = 0; i < Window; i++)
+			{
+				sum += Input[i] * Volume[i];
+				volume += Volume[i];
+			}
+			Value[0] = volume > 0 ? sum / volume : Input[0];
+		}
+	}
+
+	/// <summary>Triangular moving average: the SMA of the SMA, over half the period each.</summary>
+	public class TMA : PeriodIndicator
+	{
+		private Series<double> inner;
+
+		protected override void OnBarUpdate()
+		{
+			if (inner == null)
+				inner = new Series<double>(this);
+			int first = (Period + 2) / 2, second = (Period + 1) / 2;
+			double sum = 0;
+			for (int i = 0; i < Math.Min(first, CurrentBar + 1); i++)
+				sum += Input[i];
+			inner[0] = sum / Math.Min(first, CurrentBar + 1);
+			sum = 0;
+			for (int i = 0; i < Math.Min(second, CurrentBar + 1); i++)
+				sum += inner[i];
+			Value[0] = sum / Math.Min(second, CurrentBar + 1);
+		}
+	}
+
+	/// <summary>Triple exponential moving average: 3·EMA − 3·EMA(EMA) + EMA(EMA(EMA)).</summary>
+	public class TEMA : PeriodIndicator
+	{
+		private double ema1, ema2, ema3;
+
+		protected override void OnBarUpdate()
+		{
+			double k = 2.0 / (1 + Period);
+			if (CurrentBar == 0)
+				ema1 = ema2 = ema3 = Input[0];
+			else
+			{
+				ema1 = k * Input[0] + (1 - k) * ema1;
+				ema2 = k * ema1 + (1 - k) * ema2;
+				ema3 = k * ema2 + (1 - k) * ema3;
+			}
+			Value[0] = 3 * ema1 - 3 * ema2 + ema3;
+		}
+	}
+
+	/// <summary>Hull moving average: the WMA over √period of 2·WMA(period / 2) − WMA(period).</summary>
+	public class HMA : PeriodIndicator
+	{
+		private Series<double> diff;
+
+		protected override void OnBarUpdate()
+		{
+			if (diff == null)
+				diff = new Series<double>(this);
+			diff[0] = 2 * WeightedAverage(Input, Math.Min(Math.Max(1, Period / 2), CurrentBar + 1)) - WeightedAverage(Input, Window);
+			Value[0] = WeightedAverage(diff, Math.Min(Math.Max(1, (int)Math.Sqrt(Period)), CurrentBar + 1));
+		}
+	}
+
 	public partial class Indicator : NinjaTrader.Gui.NinjaScript.IndicatorRenderBase
 	{
 		private SMA[] cacheSMA;
 		private MAX[] cacheMAX;
 		private MIN[] cacheMIN;
 		private CMO[] cacheCMO;
+		private WMA[] cacheWMA;
+		private VWMA[] cacheVWMA;
+		private TMA[] cacheTMA;
+		private TEMA[] cacheTEMA;
+		private HMA[] cacheHMA;
 
 		public SMA SMA(ISeries<double> input, int period) { return Period(input, period, ref cacheSMA); }
 		public MAX MAX(ISeries<double> input, int period) { return Period(input, period, ref cacheMAX); }
 		public MIN MIN(ISeries<double> input, int period) { return Period(input, period, ref cacheMIN); }
 		public CMO CMO(ISeries<double> input, int period) { return Period(input, period, ref cacheCMO); }
+		public WMA WMA(ISeries<double> input, int period) { return Period(input, period, ref cacheWMA); }
+		public VWMA VWMA(ISeries<double> input, int period) { return Period(input, period, ref cacheVWMA); }
+		public TMA TMA(ISeries<double> input, int period) { return Period(input, period, ref cacheTMA); }
+		public TEMA TEMA(ISeries<double> input, int period) { return Period(input, period, ref cacheTEMA); }
+		public HMA HMA(ISeries<double> input, int period) { return Period(input, period, ref cacheHMA); }
 
 		private T Period<T>(ISeries<double> input, int period, ref T[] cache) where T : PeriodIndicator, new()
 		{
