@@ -21,7 +21,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 	public class ELTENIA2VWAP : Indicator
 	{
 		private double sumVolume, sumPriceVolume, sumSquareVolume, sessionHigh, sessionLow;
-		private TimeSpan customStart, customEnd;
+		private TimeWindow customWindow;
 		private bool wasInWindow;
 
 		protected override void OnStateChange()
@@ -54,26 +54,8 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 			else if (State == State.Configure)
 			{
-				customStart	= ParseTime(S_CustomSessionStart);
-				customEnd	= ParseTime(S_CustomSessionEnd);
+				customWindow = new TimeWindow(S_CustomSessionStart, S_CustomSessionEnd);
 			}
-		}
-
-		/// <summary>Takes "HH:mm" as well as TimeSpan.ToString()'s "hh:mm:ss".</summary>
-		private static TimeSpan ParseTime(string time)
-		{
-			return TimeSpan.Parse(time.Trim(), CultureInfo.InvariantCulture);
-		}
-
-		/// <summary>
-		/// Whether a bar stamped at this time of day closes inside the custom window. A window whose
-		/// end is before its start runs past midnight.
-		/// </summary>
-		private bool InCustomWindow(TimeSpan time)
-		{
-			return customStart <= customEnd
-				? time > customStart && time <= customEnd
-				: time > customStart || time <= customEnd;
 		}
 
 		protected override void OnBarUpdate()
@@ -83,7 +65,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				start = Bars.IsFirstBarOfSession;
 			else
 			{
-				bool inWindow	= InCustomWindow(Time[0].TimeOfDay);
+				bool inWindow	= customWindow.Contains(Time[0]);
 				start			= inWindow && !wasInWindow;
 				wasInWindow		= inWindow;
 				// Outside the window nothing is plotted.
@@ -197,6 +179,28 @@ namespace NinjaTrader.NinjaScript.Indicators
 			get { return Values[0]; }
 		}
 		#endregion
+	}
+
+	/// <summary>
+	/// A window of each day between two times of day, given as "HH:mm" or as TimeSpan.ToString()'s
+	/// "hh:mm:ss". A window whose end is before its start runs past midnight.
+	/// </summary>
+	internal struct TimeWindow
+	{
+		private readonly TimeSpan start, end;
+
+		public TimeWindow(string start, string end)
+		{
+			this.start	= TimeSpan.Parse(start.Trim(), CultureInfo.InvariantCulture);
+			this.end	= TimeSpan.Parse(end.Trim(), CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>Whether a bar stamped at this time (its close) falls inside the window.</summary>
+		public bool Contains(DateTime barTime)
+		{
+			TimeSpan time = barTime.TimeOfDay;
+			return start <= end ? time > start && time <= end : time > start || time <= end;
+		}
 	}
 
 	// The same indicator under the other names its callers use, each with its own converter.
