@@ -310,6 +310,13 @@ namespace NinjaTrader.NinjaScript
 
 		public void AddChartIndicator(IndicatorBase indicator) { }
 
+		// Stops and targets are orders the platform places on fills; the stand-in fills nothing.
+		public void SetProfitTarget(CalculationMode mode, double value) { }
+		public void SetProfitTarget(string fromEntrySignal, CalculationMode mode, double value) { }
+		public void SetStopLoss(CalculationMode mode, double value) { }
+		public void SetStopLoss(string fromEntrySignal, CalculationMode mode, double value, bool isSimulatedStop) { }
+		public void SetTrailStop(string fromEntrySignal, CalculationMode mode, double value, bool isSimulatedStop) { }
+
 		public Order EnterLong(int quantity, string signalName) { return Submit(OrderAction.Buy, OrderType.Market, quantity, 0, 0, signalName); }
 		public Order EnterShort(int quantity, string signalName) { return Submit(OrderAction.SellShort, OrderType.Market, quantity, 0, 0, signalName); }
 		public Order ExitLong(string signalName, string fromEntrySignal) { return Submit(OrderAction.Sell, OrderType.Market, Position.Quantity, 0, 0, signalName); }

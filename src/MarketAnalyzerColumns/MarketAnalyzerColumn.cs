@@ -24,7 +24,7 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
 	/// added here. Range and null checks on periods, strengths and brushes are left to the helper's
 	/// methods.
 	/// </summary>
-	public class MarketAnalyzerColumn : MarketAnalyzerColumnBase
+	public partial class MarketAnalyzerColumn : MarketAnalyzerColumnBase
 	{
 		/// <summary>
 		/// Built once in the constructor and never reassigned in this class. Every public method
@@ -228,25 +228,12 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
 		/// </summary>
 		public NinjaTrader.NinjaScript.Indicators.WSTemaSlopCOLOR WSTemaSlopCOLOR(int period, System.Windows.Media.Brush upColor, System.Windows.Media.Brush dnColor, bool colorSlope)
 		{
-			return indicator.WSTemaSlopCOLOR(Input, period, upColor, dnColor, colorSlope);
+			return indicator.WSTemaSlopCOLOR(Input, period, colorSlope, upColor, dnColor);
 		}
 		
 		public NinjaTrader.NinjaScript.Indicators.WSTemaSlopCOLOR WSTemaSlopCOLOR(ISeries<double> input, int period, System.Windows.Media.Brush upColor, System.Windows.Media.Brush dnColor, bool colorSlope)
 		{
-			return indicator.WSTemaSlopCOLOR(input, period, upColor, dnColor, colorSlope);
-		}
-		
-		/// <summary>
-		/// Like the oscillator above, this has no settings and depends only on the series given.
-		/// </summary>
-		public NinjaTrader.NinjaScript.Indicators.ELTENIAVolume ELTENIAVolume()
-		{
-			return indicator.ELTENIAVolume(Input);
-		}
-
-		public NinjaTrader.NinjaScript.Indicators.ELTENIAVolume ELTENIAVolume(ISeries<double> input)
-		{
-			return indicator.ELTENIAVolume(input);
+			return indicator.WSTemaSlopCOLOR(input, period, colorSlope, upColor, dnColor);
 		}
 		
 		/// <summary>
@@ -495,17 +482,17 @@ namespace NinjaTrader.NinjaScript.MarketAnalyzerColumns
 		}
 		
 		/// <summary>
-		/// Same shape as WSTemaSlopCOLOR and the same brush rules, but forwarded to a different
-		/// helper method.
+		/// Same shape as WSTemaSlopCOLOR and the same brush rules: the same indicator under another
+		/// name.
 		/// </summary>
-		public NinjaTrader.NinjaScript.Indicators.EMASlopeColor EMASlopeColor(int period, System.Windows.Media.Brush upColor, System.Windows.Media.Brush dnColor, bool colorSlope)
+		public NinjaTrader.NinjaScript.Indicators.WSTemaSlopCOLOR EMASlopeColor(int period, System.Windows.Media.Brush upColor, System.Windows.Media.Brush dnColor, bool colorSlope)
 		{
-			return indicator.EMASlopeColor(Input, period, upColor, dnColor, colorSlope);
+			return indicator.WSTemaSlopCOLOR(Input, period, colorSlope, upColor, dnColor);
 		}
 		
-		public NinjaTrader.NinjaScript.Indicators.EMASlopeColor EMASlopeColor(ISeries<double> input, int period, System.Windows.Media.Brush upColor, System.Windows.Media.Brush dnColor, bool colorSlope)
+		public NinjaTrader.NinjaScript.Indicators.WSTemaSlopCOLOR EMASlopeColor(ISeries<double> input, int period, System.Windows.Media.Brush upColor, System.Windows.Media.Brush dnColor, bool colorSlope)
 		{
-			return indicator.EMASlopeColor(input, period, upColor, dnColor, colorSlope);
+			return indicator.WSTemaSlopCOLOR(input, period, colorSlope, upColor, dnColor);
 		}
 		
 		/// <summary>

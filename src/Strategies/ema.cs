@@ -14,7 +14,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 {
 	public class ema : Strategy
 	{
-		private EMASlopeColor EMASlopeColor1;
+		private WSTemaSlopCOLOR EMASlopeColor1;
 		private EMA EMA1;
 		private bool DaysOk;
 		/// <summary>
@@ -64,10 +64,13 @@ namespace NinjaTrader.NinjaScript.Strategies
 			}
 			else if (State == State.Configure)
 			{
+				// Profit and Loss are fractions of the entry price: 0.02 is 2%.
+				SetProfitTarget(CalculationMode.Percent, Profit);
+				SetStopLoss(CalculationMode.Percent, Loss);
 			}
 			else if (State == State.DataLoaded)
 			{				
-				EMASlopeColor1 = EMASlopeColor(Close, Convert.ToInt32(Ema20), Brushes.LimeGreen, Brushes.Red, true);
+				EMASlopeColor1 = WSTemaSlopCOLOR(Close, Convert.ToInt32(Ema20), true, Brushes.LimeGreen, Brushes.Red);
 				EMA1 = EMA(Close, Convert.ToInt32(Ema20));
 				EMASlopeColor1.Plots[0].Brush = Brushes.Orange;
 				AddChartIndicator(EMASlopeColor1);
