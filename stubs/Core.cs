@@ -55,3 +55,4 @@ namespace NinjaTrader.CQG.ProtoBuf { internal static class NamespaceHolder { } }
 namespace NinjaTrader.Core.Attributes { internal static class NamespaceHolder { } }
 namespace NinjaTrader.Core.DataAnnotations { internal static class NamespaceHolder { } }
 namespace NinjaTrader.NinjaScript.AddOns { internal static class NamespaceHolder { } }
+namespace NinjaTrader.NinjaScript.StrategyAddOns { internal static class NamespaceHolder { } }

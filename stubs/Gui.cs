@@ -155,6 +155,25 @@ namespace NinjaTrader.Gui.Tools
 		public ObservableCollection<object> MainMenu { get { return mainMenu; } }
 	}
 
+	/// <summary>A whole-number spinner for the chart's toolbar.</summary>
+	public class QuantityUpDown : System.Windows.Controls.Control
+	{
+		private int value;
+
+		public event RoutedEventHandler ValueChanged;
+
+		public int Value
+		{
+			get { return value; }
+			set
+			{
+				this.value = value;
+				if (ValueChanged != null)
+					ValueChanged(this, new RoutedEventArgs());
+			}
+		}
+	}
+
 	public class SimpleFont
 	{
 		public SimpleFont(string familySerialize, double size) { Family = familySerialize; Size = size; }

@@ -309,6 +309,10 @@ namespace NinjaTrader.NinjaScript
 		public List<Order> Orders { get { return orders; } }
 
 		public void AddChartIndicator(IndicatorBase indicator) { }
+		public void CloseStrategy(string signalName) { }
+
+		protected virtual void OnOrderUpdate(Order order, double limitPrice, double stopPrice, int quantity, int filled, double averageFillPrice, OrderState orderState, DateTime time, ErrorCode error, string comment) { }
+		protected virtual void OnExecutionUpdate(Execution execution, string executionId, double price, int quantity, MarketPosition marketPosition, string orderId, DateTime time) { }
 
 		// Stops and targets are orders the platform places on fills; the stand-in fills nothing.
 		public void SetProfitTarget(CalculationMode mode, double value) { }
@@ -323,6 +327,13 @@ namespace NinjaTrader.NinjaScript
 		public Order ExitShort(string signalName, string fromEntrySignal) { return Submit(OrderAction.BuyToCover, OrderType.Market, Position.Quantity, 0, 0, signalName); }
 		public Order ExitLong(int quantity, string signalName, string fromEntrySignal) { return Submit(OrderAction.Sell, OrderType.Market, quantity, 0, 0, signalName); }
 		public Order ExitShort(int quantity, string signalName, string fromEntrySignal) { return Submit(OrderAction.BuyToCover, OrderType.Market, quantity, 0, 0, signalName); }
+
+		public Order EnterLongLimit(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double limitPrice, string signalName) { return Submit(OrderAction.Buy, OrderType.Limit, quantity, limitPrice, 0, signalName); }
+		public Order EnterShortLimit(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double limitPrice, string signalName) { return Submit(OrderAction.SellShort, OrderType.Limit, quantity, limitPrice, 0, signalName); }
+		public Order ExitLongLimit(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double limitPrice, string signalName, string fromEntrySignal) { return Submit(OrderAction.Sell, OrderType.Limit, quantity, limitPrice, 0, signalName); }
+		public Order ExitShortLimit(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double limitPrice, string signalName, string fromEntrySignal) { return Submit(OrderAction.BuyToCover, OrderType.Limit, quantity, limitPrice, 0, signalName); }
+		public Order ExitLongStopMarket(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double stopPrice, string signalName, string fromEntrySignal) { return Submit(OrderAction.Sell, OrderType.StopMarket, quantity, 0, stopPrice, signalName); }
+		public Order ExitShortStopMarket(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double stopPrice, string signalName, string fromEntrySignal) { return Submit(OrderAction.BuyToCover, OrderType.StopMarket, quantity, 0, stopPrice, signalName); }
 
 		private Order Submit(OrderAction action, OrderType type, int quantity, double limitPrice, double stopPrice, string signalName)
 		{
@@ -354,7 +365,9 @@ namespace NinjaTrader.Gui.NinjaScript
 
 	public abstract class StrategyRenderBase : NinjaTrader.NinjaScript.StrategyBase
 	{
+		private readonly System.Collections.ObjectModel.ObservableCollection<System.Windows.UIElement> userControlCollection = new System.Collections.ObjectModel.ObservableCollection<System.Windows.UIElement>();
 		public ChartControl ChartControl { get { return null; } }
 		public ChartBars ChartBars { get { return null; } }
+		public System.Collections.ObjectModel.ObservableCollection<System.Windows.UIElement> UserControlCollection { get { return userControlCollection; } }
 	}
 }

@@ -708,7 +708,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				|| WExit ==WExit_IBX_Calculate_2_TrendMode_input_data_Tyoe.Dchannl_Plus_StepMA_Plus_Volume
 				)
 				AddChartIndicator (StepMaV73Beltazo1);
-				WSTemaSlopCOLOR1 = WSTemaSlopCOLOR(Close, EMASloop, Brushes.Blue,Brushes.Red, true);
+				WSTemaSlopCOLOR1 = WSTemaSlopCOLOR(Close, EMASloop, true, Brushes.Blue, Brushes.Red);
 				WSTemaSlopCOLOR1.Plots[0].Brush = Brushes.Orange;
 				if(WEntry == WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.Dchannel_Plus_EMA
 				|| WEntry== WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.Dchannel_Plus_EMA_Plus_TrendLine
