@@ -49,7 +49,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				Name										= "ELTENIA_Scalper";
 				Calculate										= Calculate.OnBarClose;
 				EntriesPerDirection							= 1;
-				EntryHandling								= EntryHandling.AllEntries;
+				EntryHandling								= EntryHandling.UniqueEntries;
 				IsExitOnSessionCloseStrategy				= true;
 				ExitOnSessionCloseSeconds					= 30;
 				IsFillLimitOnTouch							= false;
@@ -107,6 +107,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 				pProfTrgt_3_Ticks							= 60;
 				pProfTrgt_4_Ticks							= 60;
 				fontsize_BOX									= 13;
+				switchbutton									= BelviNoLorraVel_switch_buttons.Left;
+				PL_BOX											= BelviNoLorraVel_PL_BOX_SIZE.SMALL;
 				pStopLoss_Type									= BelviNoLorraVel_StopLoss_Type.StopLoss_Ticks;
 				pStopLoss_Ticks								= 20;
 				bStopLoss_Type								= BelviNoLorraVel_StopLoss_Type.TrailStop_Ticks;
@@ -2102,14 +2104,12 @@ namespace NinjaTrader.NinjaScript.Strategies
 				btnBUYTrades.Click				+= OnButtonClick;
 				btnSELLTrades.Click				+= OnButtonClick;
 				MbtnBUYTrades.Click				+= MbtnBUYTradesClick;
-				// Both manual BUY and SELL go to the same handler, which must tell them apart
-				// through the sender.
-				MbtnSELLTrades.Click			+= MbtnBUYTradesClick;
+				MbtnSELLTrades.Click			+= MbtnSELLTradesClick;
 				btnTS.Click						+= btnTSClick;
 				TIME_ON_OFF.Click				+= TIME_ON_OFFClick;
 				Daily_PLT.Click					+= Daily_PLTClick;
 				Daily_LOSS.Click				+= Daily_LOSSClick;
-				btnEntries.Click				+= OnButtonClick;
+				btnEntries.Click				+= btnEntriesClick;
 				btnStrategySettings.Click		+= btnStrategySettingsClick;
 				
 				Manually_trades.Click			+= Manually_tradesClick;
@@ -2296,10 +2296,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			{
 				
 				myGrid.Children.Remove( btnBUYTrades);
-				// btnBUYTrades and btnSELLTrades were subscribed with OnButtonClick, but a
-				// different handler is removed here, so the OnButtonClick subscription stays
-				// attached.
-				btnBUYTrades.Click		-= btnBUYTradesClick;
+				btnBUYTrades.Click		-= OnButtonClick;
 				btnBUYTrades				= null;
 				
 			}
@@ -2308,7 +2305,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			{
 				
 				myGrid.Children.Remove( btnSELLTrades);
-				btnSELLTrades.Click		-= btnSELLTradesClick;
+				btnSELLTrades.Click		-= OnButtonClick;
 				btnSELLTrades				= null;
 			}
 			

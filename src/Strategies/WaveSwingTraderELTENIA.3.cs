@@ -237,12 +237,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 			    	SetStopLoss("LM_E3", CalculationMode.Price, Position.AveragePrice + 1 * TickSize, false);
 
 					SetStopLoss("TLE3", CalculationMode.Price, Position.AveragePrice + 1 * TickSize, false);
-					// This return ends the handler as soon as leg 3 is moved to break-even in
-					// StopLoss_Ticks mode. Leg 4 and every short, pips, by-bar and break-even
-					// block below are not reached on that click. It only fires while long, so the
-					// short blocks it skips would not have acted anyway. Leg 4 and any leg using
-					// another stop type are left unchanged.
-					return;
 				}
 			}
 			
@@ -585,10 +579,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 			    	SetStopLoss("LM_E3", CalculationMode.Price, Position.AveragePrice + 1 * TickSize, false);
 
 					SetStopLoss("TLE3", CalculationMode.Price, Position.AveragePrice + 1 * TickSize, false);
-					// This is the same early return as in the StopLoss_Ticks group, here for leg 3
-					// set to TrailStop_by_Bar. When it fires while long, leg 4 and all later
-					// groups are skipped on this click.
-					return;
 				}
 			}
 			
@@ -759,10 +749,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 			    	SetStopLoss("LM_E3", CalculationMode.Price, Position.AveragePrice + 1 * TickSize, false);
 
 					SetStopLoss("TLE3", CalculationMode.Price, Position.AveragePrice + 1 * TickSize, false);
-					// This is the same early return, for leg 3 set to BreakEven_Stop while long.
-					// It is the last long leg-3 block, so it skips long leg 4 and the short groups
-					// of this type.
-					return;
 				}
 			}
 			

@@ -214,18 +214,18 @@ namespace NinjaTrader.NinjaScript.Strategies
 			var button = sender as System.Windows.Controls.Button;
 			if (button != null)
 			{
-				// The caption is the stored state. Any caption other than "TIME-OFF" is treated as
+				// The caption is the stored state. Any caption other than "Time-OFF" is treated as
 				// on and switches to off.
-				if (TIME_ON_OFF.Content == "TIME-OFF")
+				if (TIME_ON_OFF.Content == "Time-OFF")
 				{
-					TIME_ON_OFF.Content = "TIME-ON";
+					TIME_ON_OFF.Content = "Time-ON";
 					TIME_ON_OFF.Background = System.Windows.Media.Brushes.DeepPink;
 					TIME_ON_OFF.Foreground = System.Windows.Media.Brushes.White;
 					TIME_ON_OFF.BorderBrush = System.Windows.Media.Brushes.White;     
 					TIME_ON_OFFT = true;
 					return;
 				}
-				TIME_ON_OFF.Content = "TIME-OFF";
+				TIME_ON_OFF.Content = "Time-OFF";
 				TIME_ON_OFF.Background = System.Windows.Media.Brushes.White;
 				TIME_ON_OFF.Foreground = System.Windows.Media.Brushes.DeepPink;
 				TIME_ON_OFF.BorderBrush = System.Windows.Media.Brushes.White;      

@@ -269,7 +269,7 @@ namespace NinjaTrader.NinjaScript.Strategies
                         {
                             if (pEntry_3_Qty > 0) { targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, (execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize)), @"LTarget_#3", @"LE3"); }
 
-                            if (pEntry_3_Qty > 0) { targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, (execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize)), @"LT2_Target_#1", @"TLE3"); }
+                            if (pEntry_3_Qty > 0) { targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, (execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize)), @"LT2_Target_#3", @"TLE3"); }
 
                             if (pEntry_3_Qty > 0) { targetOrder_3 = ExitLongLimit(0, true, execution.Order.Filled, (execution.Order.AverageFillPrice + (pProfTrgt_3_Ticks * TickSize)), @"LM_Target_#3", @"LM_E3"); }
 

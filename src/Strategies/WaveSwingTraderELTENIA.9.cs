@@ -370,11 +370,7 @@ namespace NinjaTrader.NinjaScript.Strategies
         { get; set;}
         
         
-        /// <summary>
-        /// With ResourceType set, Name is used as a key on Custom.Resource and not shown as it
-        /// stands. A key must exist there to display this label.
-        /// </summary>
-        [Display(ResourceType = typeof(Custom.Resource), Name="02_Daily ProfitLimt", Description="DailyMaxGain",GroupName="D#10_Daily_PnL_Limit",Order=81)]
+        [Display(Name="02_Daily ProfitLimt", Description="DailyMaxGain",GroupName="D#10_Daily_PnL_Limit",Order=81)]
         [NinjaScriptProperty]
         [Range(0, double.MaxValue)]
         public double pDailyMaxGain_Amt
@@ -393,10 +389,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 
         
         
-        /// <summary>
-        /// Name is looked up on Custom.Resource as a key, as with the profit limit.
-        /// </summary>
-        [Display(ResourceType = typeof(Custom.Resource), Name="04_Daily LossLimt", Description="DailyMaxLoss",GroupName="D#10_Daily_PnL_Limit",Order=83)]
+        [Display(Name="04_Daily LossLimt", Description="DailyMaxLoss",GroupName="D#10_Daily_PnL_Limit",Order=83)]
         [NinjaScriptProperty]
         [Range(0, double.MaxValue)]
         public double pDailyMaxLoss_Amt

@@ -142,7 +142,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		private bool MbtnSELLTradesClicked;
 		private bool btnBUYTradesClicked;
 		private bool btnSELLTradesClicked;
-		private bool Remove_ButtonsClicked;
+		private bool Remove_ButtonsClicked = true;
 		private bool Indi_ExitClicked;
 		private bool closeButtonClicked;
 		private bool ScalingClicked;
