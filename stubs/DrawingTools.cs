@@ -18,6 +18,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 	public class VerticalLine : DrawingTool { }
 	public class RegionHighlightY : DrawingTool { }
 	public class ArrowUp : DrawingTool { }
+	public class Dot : DrawingTool { }
 	public class ArrowDown : DrawingTool { }
 	public class Line : DrawingTool { }
 
@@ -31,6 +32,11 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 		public static VerticalLine VerticalLine(NinjaScriptBase owner, string tag, int barsAgo, Brush brush)
 		{
 			return new VerticalLine { Tag = tag };
+		}
+
+		public static Dot Dot(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush)
+		{
+			return new Dot { Tag = tag };
 		}
 
 		public static ArrowUp ArrowUp(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush)

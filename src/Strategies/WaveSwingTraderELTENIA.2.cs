@@ -769,6 +769,9 @@ namespace NinjaTrader.NinjaScript.Strategies
 				)
 				AddChartIndicator (ELTENIAOpenRange1);
 				
+				// The session's peak-volume price, for the Volume entry and exit rules.
+				ELTENIAVolume1 = ELTENIAVolume(Close);
+				
 				// GetCCI returns the period stored by SetCCI(14) in SetDefaults.
 				TWSTccI21 = TWSTccI2(Close ,GetCCI());
 				TWSTccI21.Plots[0].Brush = Brushes.Red;

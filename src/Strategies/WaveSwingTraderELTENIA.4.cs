@@ -606,11 +606,13 @@ namespace NinjaTrader.NinjaScript.Strategies
 				}
 		}
    		/// <summary>
-   		/// Called on each timer tick through MyCustomHandler. It has no body, so ticks currently
-   		/// have no effect.
+   		/// Called on each timer tick through MyCustomHandler, and on each bar: closes the position
+   		/// when the time switch is on and the time is outside every enabled session.
    		/// </summary>
    		private void ExitOnSessionEnd()
 		{ 
+			if (TIME_ON_OFFT && !IsValidTradeTime())
+				ClosePosition("Session_End");
 		}
 
 		/// <summary>

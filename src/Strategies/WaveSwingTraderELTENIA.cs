@@ -235,8 +235,256 @@ namespace NinjaTrader.NinjaScript.Strategies
 		private double priorTradesCumProfit;
 		private bool Starttrading=false;
 		private double dailyEquity_ClosedOpenCommishPnl=0.0;
-		
-		
-		
+		/// <summary>
+		/// The entry rule's direction on the bar before (1 long, -1 short, 0 neither); a limit entry
+		/// being chased, its first bar and how many bars it is chased; the stop each leg follows and
+		/// the side it was set for.
+		/// </summary>
+		private int lastEntryDirection, chaseDirection, chaseStartBar, chaseBars;
+		private double[] legStops = new double[4];
+		private int legStopsDirection;
+
+		protected override void OnBarUpdate()
+		{
+			if (BarsInProgress != 0 || CurrentBar < BarsRequiredToTrade)
+				return;
+
+			// Without a chart there is no control panel: the switches are their settings.
+			if (ChartControl == null)
+			{
+				closeButtonClicked		= Auto_Switch;
+				btnBUYTradesClicked		= Long_Switch;
+				btnSELLTradesClicked	= Short_Switch;
+				Indi_ExitClicked		= Ind_Exit_Switch;
+				ScalingClicked			= Scaling_Switch;
+				Daily_PLPT				= pDailyMaxGain_On;
+				Daily_LOSST				= pDailyMaxLoss_On;
+				TIME_ON_OFFT			= UseSession1 || UseSession2 || UseSession3 || UseSession4 || UseSession5 || UseSession6;
+			}
+
+			// Today's PnL: realized since the session's first bar, plus open; the day's peak starts again.
+			if (Bars.IsFirstBarOfSession)
+			{
+				priorTradesCumProfit	= SystemPerformance.AllTrades.TradesPerformance.Currency.CumProfit;
+				minimumfortheday		= 0;
+				dailyTargetReached		= false;
+				dailyStopHappened		= false;
+			}
+			RealizedPnL			= SystemPerformance.AllTrades.TradesPerformance.Currency.CumProfit - priorTradesCumProfit;
+			UnrealizedPnL		= Position.GetUnrealizedProfitLoss(NinjaTrader.Cbi.PerformanceUnit.Currency, Close[0]);
+			double dayPnL		= RealizedPnL + UnrealizedPnL;
+			minimumfortheday	= Math.Max(minimumfortheday, dayPnL);
+
+			// Daily limits: once one is reached the position is closed and no entry follows that day.
+			// The trailing loss limit is measured down from the day's peak, as "Trail PnL" shows.
+			if (Daily_PLPT && dayPnL >= pDailyMaxGain_Amt)
+				dailyTargetReached	= true;
+			if (Daily_LOSST && dayPnL <= (UseTrailingPnL_Loss ? minimumfortheday : 0) - pDailyMaxLoss_Amt)
+				dailyStopHappened	= true;
+			EquityOkayToTrade = !dailyTargetReached && !dailyStopHappened;
+			if (!EquityOkayToTrade)
+				ClosePosition("Daily_Limit");
+
+			ExitOnSessionEnd();
+
+			// Entries, from flat, on the bar the entry rule turns long or short.
+			int entryDirection	= RuleDirection(WEntry.ToString());
+			bool flat			= Position.MarketPosition == MarketPosition.Flat;
+			bool ready			= flat && EquityOkayToTrade && closeButtonClicked && (!TIME_ON_OFFT || IsValidTradeTime());
+			bool longsOn		= Backtesting ? Longs : btnBUYTradesClicked;
+			bool shortsOn		= Backtesting ? Shorts : btnSELLTradesClicked;
+			if (ready && entryDirection != lastEntryDirection && (entryDirection > 0 && longsOn || entryDirection < 0 && shortsOn))
+			{
+				EnterLegs(entryDirection);
+				bool limit		= pEntryOrder_Type == BelviNoLorraVel_EntryOrder_Type.Limit;
+				chaseDirection	= limit ? entryDirection : 0;
+				chaseStartBar	= CurrentBar;
+				chaseBars		= ChaseBars();
+			}
+			// A limit entry is re-sent at the new close while the rule holds, for the chase bars;
+			// an order not re-sent lapses at the bar's end.
+			else if (chaseDirection != 0 && ready && entryDirection == chaseDirection && CurrentBar - chaseStartBar < chaseBars)
+				EnterLegs(chaseDirection);
+			else
+				chaseDirection = 0;
+			lastEntryDirection = entryDirection;
+
+			// Exits when the exit rule turns against the position.
+			int held = Position.MarketPosition == MarketPosition.Long ? 1 : Position.MarketPosition == MarketPosition.Short ? -1 : 0;
+			if (Indi_ExitClicked && held != 0 && WExit != WExit_IBX_Calculate_2_TrendMode_input_data_Tyoe.No_Exit)
+			{
+				bool exit = WExit == WExit_IBX_Calculate_2_TrendMode_input_data_Tyoe.StpMA_Alone_Yellow
+					? StepMaV73Beltazo1.Val[0] != held
+					: RuleDirection(WExit.ToString()) == -held;
+				if (exit)
+					ClosePosition("Indicator_Exit");
+			}
+
+			FollowIndicators(held);
+		}
+
+		private void ClosePosition(string signalName)
+		{
+			if (Position.MarketPosition == MarketPosition.Long)
+				ExitLong(signalName, "");
+			if (Position.MarketPosition == MarketPosition.Short)
+				ExitShort(signalName, "");
+		}
+
+		/// <summary>The parts of a rule: its name split on "_Plus_", with one name for each part.</summary>
+		private static string[] RuleParts(string rule)
+		{
+			rule = rule.Replace("_Alone", "").Replace("Dchannl", "Dchannel").Replace("StepMA", "StpMA").Replace("_Blue_Red_Line", "");
+			return rule.Split(new[] { "_Plus_" }, StringSplitOptions.None);
+		}
+
+		/// <summary>1 when every part of the rule is up, -1 when every part is down, else 0.</summary>
+		private int RuleDirection(string rule)
+		{
+			if (rule.StartsWith("No_"))
+				return 0;
+			string[] parts = RuleParts(rule);
+			int sum = 0;
+			foreach (string part in parts)
+				sum += PartDirection(part);
+			return sum == parts.Length ? 1 : sum == -parts.Length ? -1 : 0;
+		}
+
+		/// <summary>1 up, -1 down, 0 neither, for one part of a rule on this bar.</summary>
+		private int PartDirection(string part)
+		{
+			switch (part)
+			{
+				case "Dchannel":
+					if (Indicator_Mode == WvDonchianTrendMode_Indicator_Mode.SuperTrend)
+						return Math.Sign(ELTENIASuperTrend1.Trend[0]);
+					if (Indicator_Mode == WvDonchianTrendMode_Indicator_Mode.Dchannel)
+						return Math.Sign(DChannelTWST1.Trend[0]);
+					return WIBXindicator1.Condition[0] <= 2 ? 1 : WIBXindicator1.Condition[0] >= 5 ? -1 : 0;
+				case "EMA":
+					return IsRising(WSTemaSlopCOLOR1) ? 1 : IsFalling(WSTemaSlopCOLOR1) ? -1 : 0;
+				case "VWAP":
+					return ELTENIA2VWAP1 == null ? 0 : Beyond(ELTENIA2VWAP1.SessionVWAP[0], ELTENIA2VWAP1.SessionVWAP[0]);
+				case "TrendLine":
+					return (int)ELTENIATrendLine1.Signal[0];
+				case "OpenRange":
+					return Beyond(ELTENIAOpenRange1.Values[1][0], ELTENIAOpenRange1.Values[2][0]);
+				case "Breakout":
+					return Beyond(ELTENIASwinger1.Values[0][0], ELTENIASwinger1.Values[1][0]);
+				case "StpMA":
+					return (int)StepMaV73Beltazo1.Val[0];
+				case "CCI":
+					return Math.Sign(TWSTccI21[0]);
+				case "Volume":
+					return Beyond(ELTENIAVolume1[0], ELTENIAVolume1[0]);
+			}
+			return 0;
+		}
+
+		/// <summary>1 when the close is above the upper level, -1 below the lower; a level of 0 is not there yet.</summary>
+		private int Beyond(double upper, double lower)
+		{
+			return upper > 0 && Close[0] > upper ? 1 : lower > 0 && Close[0] < lower ? -1 : 0;
+		}
+
+		/// <summary>The chase bars of the entry rule's last part.</summary>
+		private int ChaseBars()
+		{
+			string[] parts = RuleParts(WEntry.ToString());
+			switch (parts[parts.Length - 1])
+			{
+				case "VWAP":		return VWAP_Chase_Bars;
+				case "Volume":		return Volume_Chase_Bars;
+				case "Breakout":	return Breakout;
+				case "StpMA":		return StepMA_chaseBars;
+				default:			return Cancel_Bars;
+			}
+		}
+
+		/// <summary>Leg 1, and while scaling legs 2 to Entries, as LE1…LE4 or SE1…SE4; a quantity of 0 skips its leg.</summary>
+		private void EnterLegs(int direction)
+		{
+			int[] quantities	= { pEntry_1_Qty, pEntry_2_Qty, pEntry_3_Qty, pEntry_4_Qty };
+			int[] offsets		= { pEntryOffset_Ticks, bEntryOffset_Ticks, cEntryOffset_Ticks, eEntryOffset_Ticks };
+			for (int leg = 0; leg < (ScalingClicked ? Math.Min(Entries, 4) : 1); leg++)
+			{
+				if (quantities[leg] == 0)
+					continue;
+				string name = (direction > 0 ? "LE" : "SE") + (leg + 1);
+				if (pEntryOrder_Type == BelviNoLorraVel_EntryOrder_Type.Market)
+				{
+					if (direction > 0)
+						EnterLong(quantities[leg], name);
+					else
+						EnterShort(quantities[leg], name);
+					continue;
+				}
+				// A limit order waits the leg's offset behind the close.
+				double price = Close[0] - direction * offsets[leg] * TickSize;
+				if (direction > 0)
+					EnterLongLimit(0, false, quantities[leg], price, name);
+				else
+					EnterShortLimit(0, false, quantities[leg], price, name);
+				if (Chase_bar_dot)
+					NinjaTrader.NinjaScript.DrawingTools.Draw.Dot(this, name + "_Chase" + CurrentBar, false, 0, price, direction > 0 ? Brushes.Lime : Brushes.Red);
+			}
+		}
+
+		/// <summary>
+		/// Moves each open leg's stop to the indicator its stop type names, only in the position's
+		/// favour, and with VWAP_PrftTrgt its target to the VWAP band its target type names.
+		/// </summary>
+		private void FollowIndicators(int held)
+		{
+			if (held != legStopsDirection)
+			{
+				legStops			= new double[4];
+				legStopsDirection	= held;
+			}
+			if (held == 0)
+				return;
+
+			int[] quantities						= { pEntry_1_Qty, pEntry_2_Qty, pEntry_3_Qty, pEntry_4_Qty };
+			BelviNoLorraVel_StopLoss_Type[] types	= { pStopLoss_Type, bStopLoss_Type, cStopLoss_Type, eStopLoss_Type };
+			double[] triggers						= { pBreakEven_stop, bBreakEven_stop, cBreakEven_stop, eBreakEven_stop };
+			BelviNoLorraVel_ProfTrgt_Type[] targets	= { ProfT_1_Currency, ProfT_2_Currency, ProfT_3_Currency, ProfT_4_Currency };
+			for (int leg = 0; leg < 4; leg++)
+			{
+				if (quantities[leg] == 0)
+					continue;
+				string[] names	= held > 0 ? new[] { "LE" + (leg + 1), "LM_E" + (leg + 1) } : new[] { "SE" + (leg + 1), "SM_E" + (leg + 1) };
+				double stop		= 0;
+				switch (types[leg])
+				{
+					case BelviNoLorraVel_StopLoss_Type.EMA_Trailing_Stop:		stop = WSTemaSlopCOLOR1[0]; break;
+					case BelviNoLorraVel_StopLoss_Type.StepMA_Trailing_Stop:	stop = ELTENIAStepMAStops1[0]; break;
+					case BelviNoLorraVel_StopLoss_Type.VWAP_Trailing_Stop:		stop = ELTENIA2VWAP1 != null ? ELTENIA2VWAP1.SessionVWAP[0] : 0; break;
+					case BelviNoLorraVel_StopLoss_Type.TrailStop_by_Bar:
+						if ((int)triggers[leg] <= CurrentBar)
+							stop = held > 0 ? Low[(int)triggers[leg]] : High[(int)triggers[leg]];
+						break;
+					case BelviNoLorraVel_StopLoss_Type.BreakEven_Stop:
+						if (held * (Close[0] - Position.AveragePrice) >= triggers[leg] * TickSize)
+							stop = Position.AveragePrice;
+						break;
+				}
+				if (stop > 0 && (legStops[leg] == 0 || held * (stop - legStops[leg]) > 0))
+				{
+					legStops[leg] = stop;
+					foreach (string name in names)
+						SetStopLoss(name, CalculationMode.Price, stop, false);
+				}
+
+				// Band 1 is plots 1 and 2 (upper, lower), band 2 plots 3 and 4: the far side of the position.
+				if (VWAP_PrftTrgt && (targets[leg] == BelviNoLorraVel_ProfTrgt_Type.VWAP_PrftTrgt_level_1 || targets[leg] == BelviNoLorraVel_ProfTrgt_Type.VWAP_PrftTrgt_level_2))
+				{
+					int plot		= (targets[leg] == BelviNoLorraVel_ProfTrgt_Type.VWAP_PrftTrgt_level_1 ? 1 : 3) + (held > 0 ? 0 : 1);
+					double target	= VWAPTargetsELTENIA1.Values[plot][0];
+					if (target > 0)
+						foreach (string name in names)
+							SetProfitTarget(name, CalculationMode.Price, target);
+				}
+			}
+		}
     }
 }
