@@ -38,25 +38,34 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 		protected override void OnBarUpdate()
 		{
-			if (CurrentBar >= 2 * Strength)
-			{
-				double pivot = Input[Strength];
-				bool isHigh = true, isLow = true;
-				for (int i = 1; i <= Strength; i++)
-				{
-					isHigh	&= pivot > Input[Strength - i] && pivot > Input[Strength + i];
-					isLow	&= pivot < Input[Strength - i] && pivot < Input[Strength + i];
-				}
-				if (isHigh)
-					swingHigh = pivot;
-				if (isLow)
-					swingLow = pivot;
-			}
+			int swing = SwingAt(Input, Strength, CurrentBar);
+			if (swing > 0)
+				swingHigh = Input[Strength];
+			if (swing < 0)
+				swingLow = Input[Strength];
 			// Nothing is plotted before the first swing of each kind is known.
 			if (swingHigh > 0)
 				SwingHigh[0] = swingHigh;
 			if (swingLow > 0)
 				SwingLow[0] = swingLow;
+		}
+
+		/// <summary>
+		/// 1 when the value strength bars ago is above the strength values on each side of it, -1
+		/// when it is below them, else 0 (also while fewer than 2 × strength + 1 bars exist).
+		/// </summary>
+		internal static int SwingAt(ISeries<double> input, int strength, int currentBar)
+		{
+			if (currentBar < 2 * strength)
+				return 0;
+			double pivot = input[strength];
+			bool isHigh = true, isLow = true;
+			for (int i = 1; i <= strength; i++)
+			{
+				isHigh	&= pivot > input[strength - i] && pivot > input[strength + i];
+				isLow	&= pivot < input[strength - i] && pivot < input[strength + i];
+			}
+			return isHigh ? 1 : isLow ? -1 : 0;
 		}
 
 		#region Properties

@@ -58,25 +58,17 @@ namespace NinjaTrader.NinjaScript.Indicators
 		protected override void OnBarUpdate()
 		{
 			signal[0] = 0;
-			if (CurrentBar < 2 * Strength)
-				return;
-
-			double pivot = Input[Strength];
-			bool isHigh = true, isLow = true;
-			for (int i = 1; i <= Strength; i++)
-			{
-				isHigh	&= pivot > Input[Strength - i] && pivot > Input[Strength + i];
-				isLow	&= pivot < Input[Strength - i] && pivot < Input[Strength + i];
-			}
+			int swing = NinjaTrader.NinjaScript.Indicators.ELTENIASwinger.SwingAt(Input, Strength, CurrentBar);
+			double pivot = swing != 0 ? Input[Strength] : 0;
 			int pivotBar = CurrentBar - Strength;
-			if (isHigh)
+			if (swing > 0)
 			{
 				if (lastHighBar >= 0 && pivot < lastHigh)
 					falling = NewLine(lastHighBar, lastHigh, pivotBar, pivot, Brushes.Red);
 				lastHigh	= pivot;
 				lastHighBar	= pivotBar;
 			}
-			if (isLow)
+			if (swing < 0)
 			{
 				if (lastLowBar >= 0 && pivot > lastLow)
 					rising = NewLine(lastLowBar, lastLow, pivotBar, pivot, Brushes.Green);
