@@ -138,20 +138,6 @@ namespace NinjaTrader.NinjaScript.Indicators
 		[Display(Name = "Pre-session end", Description = "HH:mm", Order = 7, GroupName = "Parameters")]
 		public string S_PreSessionEnd
 		{ get; set; }
-
-		[Browsable(false)]
-		[XmlIgnore]
-		public Series<double> RangeHigh
-		{
-			get { return Values[1]; }
-		}
-
-		[Browsable(false)]
-		[XmlIgnore]
-		public Series<double> RangeLow
-		{
-			get { return Values[2]; }
-		}
 		#endregion
 	}
 }

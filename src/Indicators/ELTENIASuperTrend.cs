@@ -192,16 +192,12 @@ namespace NinjaTrader.NinjaScript.Indicators
 		public Brush Outline_Color
 		{ get; set; }
 
-		[Browsable(false)]
-		[XmlIgnore]
-		public Series<double> UpTrend
+		private Series<double> UpTrend
 		{
 			get { return Values[0]; }
 		}
 
-		[Browsable(false)]
-		[XmlIgnore]
-		public Series<double> DownTrend
+		private Series<double> DownTrend
 		{
 			get { return Values[1]; }
 		}

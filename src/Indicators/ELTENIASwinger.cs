@@ -75,16 +75,12 @@ namespace NinjaTrader.NinjaScript.Indicators
 		public int Strength
 		{ get; set; }
 
-		[Browsable(false)]
-		[XmlIgnore]
-		public Series<double> SwingHigh
+		private Series<double> SwingHigh
 		{
 			get { return Values[0]; }
 		}
 
-		[Browsable(false)]
-		[XmlIgnore]
-		public Series<double> SwingLow
+		private Series<double> SwingLow
 		{
 			get { return Values[1]; }
 		}
