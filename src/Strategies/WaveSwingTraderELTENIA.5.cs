@@ -249,8 +249,8 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 		Draw.TextFixed(this, "STop_2", "2-StopTradingTime:  OFF \n\n\n\n\n",TextPosition.BottomLeft,Brushes.Gold,gPnLFont,Brushes.Transparent,Brushes.Transparent,100);
 		}	   
 	  
-		// minimumfortheday only ever increases. It tracks the highest realized plus open profit
-		// reached so far, despite its name.
+		// minimumfortheday only increases during the day (OnBarUpdate starts it again on each
+		// session's first bar). It tracks the highest realized plus open profit, despite its name.
 		if (RealizedPnL+UnrealizedPnL > minimumfortheday)		// 12/9/14
 		{
 			minimumfortheday = RealizedPnL+UnrealizedPnL;
