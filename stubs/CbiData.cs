@@ -79,8 +79,7 @@ namespace NinjaTrader.Cbi
 
 	public class MasterInstrument
 	{
-		public MasterInstrument(string name, double tickSize) { Name = name; TickSize = tickSize; }
-		public string Name { get; private set; }
+		public MasterInstrument(double tickSize) { TickSize = tickSize; }
 		public double TickSize { get; private set; }
 		public double RoundToTickSize(double price) { return Math.Round(price / TickSize) * TickSize; }
 		public string FormatPrice(double price) { return price.ToString("0.########", System.Globalization.CultureInfo.InvariantCulture); }
@@ -103,7 +102,7 @@ namespace NinjaTrader.Cbi
 	public class Instrument
 	{
 		private readonly Connection connection = new Connection();
-		public Instrument(string fullName, double tickSize) { FullName = fullName; MasterInstrument = new MasterInstrument(fullName.Split(' ')[0], tickSize); }
+		public Instrument(string fullName, double tickSize) { FullName = fullName; MasterInstrument = new MasterInstrument(tickSize); }
 		public string FullName { get; private set; }
 		public MasterInstrument MasterInstrument { get; private set; }
 		public Connection GetMarketDataConnection() { return connection; }

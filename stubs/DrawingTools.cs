@@ -9,10 +9,7 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 {
 	public enum TextPosition { BottomLeft, BottomRight, Center, TopLeft, TopRight }
 
-	public class DrawingTool
-	{
-		public string Tag { get; set; }
-	}
+	public class DrawingTool { }
 
 	public class TextFixed : DrawingTool { }
 	public class VerticalLine : DrawingTool { }
@@ -26,37 +23,37 @@ namespace NinjaTrader.NinjaScript.DrawingTools
 	{
 		public static TextFixed TextFixed(NinjaScriptBase owner, string tag, string text, TextPosition textPosition, Brush textBrush, SimpleFont font, Brush outlineBrush, Brush areaBrush, int areaOpacity)
 		{
-			return new TextFixed { Tag = tag };
+			return new TextFixed();
 		}
 
 		public static VerticalLine VerticalLine(NinjaScriptBase owner, string tag, int barsAgo, Brush brush)
 		{
-			return new VerticalLine { Tag = tag };
+			return new VerticalLine();
 		}
 
 		public static Dot Dot(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush)
 		{
-			return new Dot { Tag = tag };
+			return new Dot();
 		}
 
 		public static ArrowUp ArrowUp(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush)
 		{
-			return new ArrowUp { Tag = tag };
+			return new ArrowUp();
 		}
 
 		public static ArrowDown ArrowDown(NinjaScriptBase owner, string tag, bool isAutoScale, int barsAgo, double y, Brush brush)
 		{
-			return new ArrowDown { Tag = tag };
+			return new ArrowDown();
 		}
 
 		public static Line Line(NinjaScriptBase owner, string tag, bool isAutoScale, int startBarsAgo, double startY, int endBarsAgo, double endY, Brush brush, Gui.DashStyleHelper dashStyle, int width)
 		{
-			return new Line { Tag = tag };
+			return new Line();
 		}
 
 		public static RegionHighlightY RegionHighlightY(NinjaScriptBase owner, string tag, bool isAutoScale, double startY, double endY, Brush brush, Brush areaBrush, int areaOpacity)
 		{
-			return new RegionHighlightY { Tag = tag };
+			return new RegionHighlightY();
 		}
 	}
 }

@@ -176,9 +176,7 @@ namespace NinjaTrader.Gui.Tools
 
 	public class SimpleFont
 	{
-		public SimpleFont(string familySerialize, double size) { Family = familySerialize; Size = size; }
-		public string Family { get; private set; }
-		public double Size { get; private set; }
+		public SimpleFont(string familySerialize, double size) { }
 	}
 }
 
