@@ -160,10 +160,7 @@ namespace NinjaTrader.Data
 		public double Last { get; set; }
 	}
 
-	public class TradingHours
-	{
-		public string Name { get; set; }
-	}
+	public class TradingHours { }
 }
 
 namespace NinjaTrader.Data.Historical { internal static class NamespaceHolder { } }
