@@ -56,16 +56,13 @@ namespace NinjaTrader.Gui
 	[AttributeUsage(AttributeTargets.Property)]
 	public class PropertyEditorAttribute : Attribute
 	{
-		public PropertyEditorAttribute(string editorKey) { EditorKey = editorKey; }
-		public string EditorKey { get; private set; }
+		public PropertyEditorAttribute(string editorKey) { }
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class CategoryOrderAttribute : Attribute
 	{
-		public CategoryOrderAttribute(string category, int order) { Category = category; Order = order; }
-		public string Category { get; private set; }
-		public int Order { get; private set; }
+		public CategoryOrderAttribute(string category, int order) { }
 	}
 
 	/// <summary>A property descriptor whose value is read and written through the given delegates.</summary>

@@ -260,9 +260,8 @@ namespace NinjaTrader.NinjaScript
 		public int Count { get { return CurrentBar + 1; } }
 		public double GetValueAt(int barIndex) { return Value.GetValueAt(barIndex); }
 
-		public void AddLine(Brush brush, double value, string name) { Lines.Add(new Gui.Stroke(brush)); }
-		public List<Stroke> Lines { get { return lines; } }
 		private readonly List<Stroke> lines = new List<Stroke>();
+		public void AddLine(Brush brush, double value, string name) { lines.Add(new Stroke(brush)); }
 
 		public virtual string FormatPriceMarker(double price) { return price.ToString(); }
 
