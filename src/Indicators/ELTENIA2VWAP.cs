@@ -20,9 +20,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 	[TypeConverter("NinjaTrader.NinjaScript.Indicators.ELTENIA2VWAPTypeConverter")]
 	public class ELTENIA2VWAP : Indicator
 	{
-		private double sumVolume, sumPriceVolume, sumSquareVolume, sessionHigh, sessionLow;
+		// Totals from the session's or window's start up to each bar, so that a call during a bar
+		// replaces that bar's part instead of adding it again.
+		private Series<double> sumVolume, sumPriceVolume, sumSquareVolume;
+		private double sessionHigh, sessionLow;
 		private TimeWindow customWindow;
-		private bool wasInWindow;
 
 		protected override void OnStateChange()
 		{
@@ -56,6 +58,12 @@ namespace NinjaTrader.NinjaScript.Indicators
 			{
 				customWindow = new TimeWindow(S_CustomSessionStart, S_CustomSessionEnd);
 			}
+			else if (State == State.DataLoaded)
+			{
+				sumVolume		= new Series<double>(this);
+				sumPriceVolume	= new Series<double>(this);
+				sumSquareVolume	= new Series<double>(this);
+			}
 		}
 
 		protected override void OnBarUpdate()
@@ -65,29 +73,28 @@ namespace NinjaTrader.NinjaScript.Indicators
 				start = Bars.IsFirstBarOfSession;
 			else
 			{
-				bool inWindow	= customWindow.Contains(Time[0]);
-				start			= inWindow && !wasInWindow;
-				wasInWindow		= inWindow;
-				// Outside the window nothing is plotted.
-				if (!inWindow)
+				// Outside the window nothing is plotted; each day's window starts on its first bar.
+				if (!customWindow.Contains(Time[0]))
 					return;
+				start = CurrentBar == 0 || !customWindow.Contains(Time[1])
+					|| customWindow.Opening(Time[1]) != customWindow.Opening(Time[0]);
 			}
 
 			if (start)
 			{
-				sumVolume = sumPriceVolume = sumSquareVolume = 0;
 				sessionHigh = High[0];
 				sessionLow	= Low[0];
 			}
 			sessionHigh = Math.Max(sessionHigh, High[0]);
 			sessionLow	= Math.Min(sessionLow, Low[0]);
 
-			double price	= Input[0];
-			sumVolume		+= Volume[0];
-			sumPriceVolume	+= price * Volume[0];
-			sumSquareVolume	+= price * price * Volume[0];
+			double price		= Input[0];
+			sumVolume[0]		= Volume[0] + (start ? 0 : sumVolume[1]);
+			sumPriceVolume[0]	= price * Volume[0] + (start ? 0 : sumPriceVolume[1]);
+			sumSquareVolume[0]	= price * price * Volume[0] + (start ? 0 : sumSquareVolume[1]);
+			double volume		= sumVolume[0];
 
-			double vwap		= sumVolume > 0 ? sumPriceVolume / sumVolume : price;
+			double vwap		= volume > 0 ? sumPriceVolume[0] / volume : price;
 			SessionVWAP[0]	= vwap;
 
 			if (BandType == WSTamaBandTypeVWAPD.None)
@@ -95,7 +102,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 			// The volume-weighted variance of price about the VWAP is E[p²] − VWAP².
 			double width = BandType == WSTamaBandTypeVWAPD.Standard_Deviation
-				? (sumVolume > 0 ? Math.Sqrt(Math.Max(0, sumSquareVolume / sumVolume - vwap * vwap)) : 0)
+				? (volume > 0 ? Math.Sqrt(Math.Max(0, sumSquareVolume[0] / volume - vwap * vwap)) : 0)
 				: (sessionHigh - sessionLow) / 4;
 			double[] multipliers = BandType == WSTamaBandTypeVWAPD.Standard_Deviation
 				? new[] { MultiplierSD1, MultiplierSD2, MultiplierSD3 }
@@ -200,6 +207,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			TimeSpan time = barTime.TimeOfDay;
 			return start <= end ? time > start && time <= end : time > start || time <= end;
+		}
+
+		/// <summary>
+		/// When the day's window that holds this bar opened: the bar's date at the start time, a day
+		/// earlier for the part of a window after midnight. Each day's window has its own.
+		/// </summary>
+		public DateTime Opening(DateTime barTime)
+		{
+			return barTime.Date.AddDays(start > end && barTime.TimeOfDay <= end ? -1 : 0) + start;
 		}
 	}
 

@@ -24,7 +24,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		private class Range
 		{
 			private readonly TimeWindow window;
-			private bool wasIn;
+			private DateTime opening;
 			public double High, Low;
 			public bool Closed;
 
@@ -32,20 +32,20 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 			public void Update(DateTime time, double value)
 			{
-				bool isIn = window.Contains(time);
-				if (isIn && !wasIn)
+				if (!window.Contains(time))
+					Closed = opening != default(DateTime);
+				else if (window.Opening(time) != opening)
 				{
+					// The first bar of this day's window.
+					opening	= window.Opening(time);
 					High	= Low = value;
 					Closed	= false;
 				}
-				else if (isIn)
+				else
 				{
 					High	= Math.Max(High, value);
 					Low		= Math.Min(Low, value);
 				}
-				else if (wasIn)
-					Closed	= true;
-				wasIn = isIn;
 			}
 		}
 
@@ -90,11 +90,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 			openingRange.Update(Time[0], Input[0]);
 			preSession.Update(Time[0], Input[0]);
-			Plot(openingRange, 0);
-			Plot(preSession, 3);
+			SetLevels(openingRange, 0);
+			SetLevels(preSession, 3);
 		}
 
-		private void Plot(Range range, int midPlot)
+		private void SetLevels(Range range, int midPlot)
 		{
 			if (!range.Closed)
 				return;

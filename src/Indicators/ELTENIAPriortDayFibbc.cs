@@ -57,8 +57,9 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 		protected override void OnBarUpdate()
 		{
-			// Days follow the trading sessions of the chart's own bars.
-			if (Bars.IsFirstBarOfSession)
+			// Days follow the trading sessions of the chart's own bars; the day rolls over once, on
+			// the first tick of the session's first bar.
+			if (Bars.IsFirstBarOfSession && IsFirstTickOfBar)
 			{
 				if (CurrentBar > 0)
 				{

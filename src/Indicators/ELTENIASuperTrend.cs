@@ -6,6 +6,7 @@ using System.Windows.Media;
 using System.Xml.Serialization;
 using NinjaTrader.Cbi;
 using NinjaTrader.Data;
+using NinjaTrader.Core;
 using NinjaTrader.Gui;
 using NinjaTrader.Gui.Chart;
 using NinjaTrader.NinjaScript;
@@ -141,7 +142,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 						Draw.ArrowDown(this, "SuperTrendDown" + CurrentBar, false, 0, High[0] + 2 * TickSize, BarColorDown);
 				}
 				if (PlayAlert)
-					Alert("SuperTrend", Priority.Medium, trend[0] > 0 ? "SuperTrend turned up" : "SuperTrend turned down", "Alert1.wav", 10, Brushes.Black, trend[0] > 0 ? BarColorUp : BarColorDown);
+					Alert("SuperTrend", Priority.Medium, trend[0] > 0 ? "SuperTrend turned up" : "SuperTrend turned down", string.Format(@"{0}sounds\{1}", Globals.InstallDir, "Alert1.wav"), 10, Brushes.Black, trend[0] > 0 ? BarColorUp : BarColorDown);
 			}
 		}
 
@@ -182,15 +183,36 @@ namespace NinjaTrader.NinjaScript.Indicators
 		public Brush BarColorUp
 		{ get; set; }
 
+		[Browsable(false)]
+		public string BarColorUpSerializable
+		{
+			get { return Serialize.BrushToString(BarColorUp); }
+			set { BarColorUp = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
 		[Display(Name = "Bar color down", Order = 8, GroupName = "Colors")]
 		public Brush BarColorDown
 		{ get; set; }
 
+		[Browsable(false)]
+		public string BarColorDownSerializable
+		{
+			get { return Serialize.BrushToString(BarColorDown); }
+			set { BarColorDown = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
 		[Display(Name = "Candle outline", Order = 9, GroupName = "Colors")]
 		public Brush Outline_Color
 		{ get; set; }
+
+		[Browsable(false)]
+		public string Outline_ColorSerializable
+		{
+			get { return Serialize.BrushToString(Outline_Color); }
+			set { Outline_Color = Serialize.StringToBrush(value); }
+		}
 
 		private Series<double> UpTrend
 		{

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Media;
 using System.Xml.Serialization;
+using NinjaTrader.Core;
 using NinjaTrader.Gui;
 using NinjaTrader.NinjaScript;
 using NinjaTrader.NinjaScript.DrawingTools;
@@ -64,14 +65,14 @@ namespace NinjaTrader.NinjaScript.Indicators
 			if (swing > 0)
 			{
 				if (lastHighBar >= 0 && pivot < lastHigh)
-					falling = NewLine(lastHighBar, lastHigh, pivotBar, pivot, Brushes.Red);
+					NewLine(ref falling, lastHighBar, lastHigh, pivotBar, pivot, Brushes.Red);
 				lastHigh	= pivot;
 				lastHighBar	= pivotBar;
 			}
 			if (swing < 0)
 			{
 				if (lastLowBar >= 0 && pivot > lastLow)
-					rising = NewLine(lastLowBar, lastLow, pivotBar, pivot, Brushes.Green);
+					NewLine(ref rising, lastLowBar, lastLow, pivotBar, pivot, Brushes.Green);
 				lastLow		= pivot;
 				lastLowBar	= pivotBar;
 			}
@@ -95,10 +96,13 @@ namespace NinjaTrader.NinjaScript.Indicators
 					Draw.Line(this, line.Tag, false, CurrentBar - line.X1, line.Y1, 0, line.ValueAt(CurrentBar), line.Brush, DashStyleHelper.Solid, 2);
 		}
 
-		private Line NewLine(int x1, double y1, int x2, double y2, Brush brush)
+		/// <summary>Makes the new current line of one kind, falling or rising.</summary>
+		private void NewLine(ref Line current, int x1, double y1, int x2, double y2, Brush brush)
 		{
 			Line line = new Line { X1 = x1, Y1 = y1, X2 = x2, Y2 = y2, Brush = brush, Tag = "TrendLine" + lineCount++ };
-			// Lines before this one are redrawn faded, and only NumberOfTrendLines stay on the chart.
+			current = line;
+			// Lines before this one are redrawn faded, and only NumberOfTrendLines stay on the chart,
+			// besides the current lines, which are never taken off.
 			foreach (Line old in drawn)
 			{
 				Brush faded = old.Brush.Clone();
@@ -107,18 +111,20 @@ namespace NinjaTrader.NinjaScript.Indicators
 				Draw.Line(this, old.Tag, false, CurrentBar - old.X1, old.Y1, CurrentBar - old.X2, old.Y2, faded, DashStyleHelper.Solid, 1);
 			}
 			drawn.Add(line);
-			while (drawn.Count > Math.Max(0, NumberOfTrendLines))
-			{
-				RemoveDrawObject(drawn[0].Tag);
-				drawn.RemoveAt(0);
-			}
-			return line;
+			for (int i = 0; i < drawn.Count && drawn.Count > Math.Max(0, NumberOfTrendLines); )
+				if (drawn[i] == falling || drawn[i] == rising)
+					i++;
+				else
+				{
+					RemoveDrawObject(drawn[i].Tag);
+					drawn.RemoveAt(i);
+				}
 		}
 
 		private void Break(Line line, string message)
 		{
 			if (AlertOnBreak)
-				Alert("TrendLineBreak", Priority.Medium, message, "Alert2.wav", 10, Brushes.Black, line.Brush);
+				Alert("TrendLineBreak", Priority.Medium, message, string.Format(@"{0}sounds\{1}", Globals.InstallDir, "Alert2.wav"), 10, Brushes.Black, line.Brush);
 		}
 
 		#region Properties

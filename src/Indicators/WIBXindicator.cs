@@ -105,29 +105,148 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{ get; set; }
 
 		[XmlIgnore]
-		public Brush BarCondition1 { get; set; }
+		[Display(Name = "Bar, condition 1", Order = 5, GroupName = "Colors")]
+		public Brush BarCondition1
+		{ get; set; }
+
+		[Browsable(false)]
+		public string BarCondition1Serializable
+		{
+			get { return Serialize.BrushToString(BarCondition1); }
+			set { BarCondition1 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush BarCondition2 { get; set; }
+		[Display(Name = "Bar, condition 2", Order = 6, GroupName = "Colors")]
+		public Brush BarCondition2
+		{ get; set; }
+
+		[Browsable(false)]
+		public string BarCondition2Serializable
+		{
+			get { return Serialize.BrushToString(BarCondition2); }
+			set { BarCondition2 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush BarCondition3 { get; set; }
+		[Display(Name = "Bar, condition 3", Order = 7, GroupName = "Colors")]
+		public Brush BarCondition3
+		{ get; set; }
+
+		[Browsable(false)]
+		public string BarCondition3Serializable
+		{
+			get { return Serialize.BrushToString(BarCondition3); }
+			set { BarCondition3 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush BarCondition4 { get; set; }
+		[Display(Name = "Bar, condition 4", Order = 8, GroupName = "Colors")]
+		public Brush BarCondition4
+		{ get; set; }
+
+		[Browsable(false)]
+		public string BarCondition4Serializable
+		{
+			get { return Serialize.BrushToString(BarCondition4); }
+			set { BarCondition4 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush BarCondition5 { get; set; }
+		[Display(Name = "Bar, condition 5", Order = 9, GroupName = "Colors")]
+		public Brush BarCondition5
+		{ get; set; }
+
+		[Browsable(false)]
+		public string BarCondition5Serializable
+		{
+			get { return Serialize.BrushToString(BarCondition5); }
+			set { BarCondition5 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush BarCondition6 { get; set; }
+		[Display(Name = "Bar, condition 6", Order = 10, GroupName = "Colors")]
+		public Brush BarCondition6
+		{ get; set; }
+
+		[Browsable(false)]
+		public string BarCondition6Serializable
+		{
+			get { return Serialize.BrushToString(BarCondition6); }
+			set { BarCondition6 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush CandleOutlineCondition1 { get; set; }
+		[Display(Name = "Candle outline, condition 1", Order = 11, GroupName = "Colors")]
+		public Brush CandleOutlineCondition1
+		{ get; set; }
+
+		[Browsable(false)]
+		public string CandleOutlineCondition1Serializable
+		{
+			get { return Serialize.BrushToString(CandleOutlineCondition1); }
+			set { CandleOutlineCondition1 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush CandleOutlineCondition2 { get; set; }
+		[Display(Name = "Candle outline, condition 2", Order = 12, GroupName = "Colors")]
+		public Brush CandleOutlineCondition2
+		{ get; set; }
+
+		[Browsable(false)]
+		public string CandleOutlineCondition2Serializable
+		{
+			get { return Serialize.BrushToString(CandleOutlineCondition2); }
+			set { CandleOutlineCondition2 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush CandleOutlineCondition3 { get; set; }
+		[Display(Name = "Candle outline, condition 3", Order = 13, GroupName = "Colors")]
+		public Brush CandleOutlineCondition3
+		{ get; set; }
+
+		[Browsable(false)]
+		public string CandleOutlineCondition3Serializable
+		{
+			get { return Serialize.BrushToString(CandleOutlineCondition3); }
+			set { CandleOutlineCondition3 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush CandleOutlineCondition4 { get; set; }
+		[Display(Name = "Candle outline, condition 4", Order = 14, GroupName = "Colors")]
+		public Brush CandleOutlineCondition4
+		{ get; set; }
+
+		[Browsable(false)]
+		public string CandleOutlineCondition4Serializable
+		{
+			get { return Serialize.BrushToString(CandleOutlineCondition4); }
+			set { CandleOutlineCondition4 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush CandleOutlineCondition5 { get; set; }
+		[Display(Name = "Candle outline, condition 5", Order = 15, GroupName = "Colors")]
+		public Brush CandleOutlineCondition5
+		{ get; set; }
+
+		[Browsable(false)]
+		public string CandleOutlineCondition5Serializable
+		{
+			get { return Serialize.BrushToString(CandleOutlineCondition5); }
+			set { CandleOutlineCondition5 = Serialize.StringToBrush(value); }
+		}
+
 		[XmlIgnore]
-		public Brush CandleOutlineCondition6 { get; set; }
+		[Display(Name = "Candle outline, condition 6", Order = 16, GroupName = "Colors")]
+		public Brush CandleOutlineCondition6
+		{ get; set; }
+
+		[Browsable(false)]
+		public string CandleOutlineCondition6Serializable
+		{
+			get { return Serialize.BrushToString(CandleOutlineCondition6); }
+			set { CandleOutlineCondition6 = Serialize.StringToBrush(value); }
+		}
 
 		/// <summary>The bar's condition, 1 to 6.</summary>
 		[Browsable(false)]
