@@ -8,8 +8,9 @@ using NinjaTrader.NinjaScript.Indicators;
 
 
 /// <summary>
-/// Two-state switch for the control buttons on the chart panel. Its values are read by name, so
-/// renaming ON or OFF changes what the settings show.
+/// Where the control buttons go on the chart panel: Left or Right places their grid on that side;
+/// ON and OFF place none. Its values are read by name, so renaming one changes what the settings
+/// show.
 /// </summary>
 public enum BelviNoLorraVel_switch_buttons
 {

@@ -1923,9 +1923,19 @@ namespace NinjaTrader.NinjaScript.Strategies
     else if (State == State.Historical)
 			{
 				// The buttons need a chart. When the strategy runs without one, for example in a
-				// backtest or optimisation, this state does nothing.
+				// backtest or optimisation, there is no control panel: the switches are their settings.
 				if (ChartControl == null)
+				{
+					closeButtonClicked		= Auto_Switch;
+					btnBUYTradesClicked		= Long_Switch;
+					btnSELLTradesClicked	= Short_Switch;
+					Indi_ExitClicked		= Ind_Exit_Switch;
+					ScalingClicked			= Scaling_Switch;
+					Daily_PLPT				= pDailyMaxGain_On;
+					Daily_LOSST				= pDailyMaxLoss_On;
+					TIME_ON_OFFT			= UseSession1 || UseSession2 || UseSession3 || UseSession4 || UseSession5 || UseSession6;
 					return;
+				}
 
 			
        	// WPF controls must be created on the chart's UI thread, so this work is queued
@@ -2092,14 +2102,14 @@ namespace NinjaTrader.NinjaScript.Strategies
 				if ( pDailyMaxLoss_On == false)
 				{Daily_LOSS	= new System.Windows.Controls.Button
 				{Name = "Daily_LOSS",		Content = "MaxLoss-OFF",		Background = Brushes.White,		  Foreground = Brushes.Red, FontSize = 22, Height = 20, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new Thickness(1,1,1,1)	};}
-				// Manually_trades and btnEntries are created but never added to the menu or grid.
-				// Only their Click handlers are wired.
+				// Manually_trades is created but never added to the menu or grid; only its Click
+				// handler is wired. btnEntries goes to the chart's menu with the other menu buttons.
 				Manually_trades				= new System.Windows.Controls.Button
 				{Name = "Mkt_Trades",		Content = "Mkt_Trades-OFF",			Background = Brushes.WhiteSmoke,		  Foreground = Brushes.Black, FontSize = 22, Height = 20, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new Thickness(1,1,1,1)	};			
 				btnStrategySettings			= new System.Windows.Controls.Button
 				{Name = "btnStrategySettings",Content = "Control_Panel",Background = Brushes.Cyan,		  Foreground = Brushes.Black};
 				btnEntries					= new System.Windows.Controls.Button
-				{Name = "btnEntries",		Content = "Entries=1",		    Background = Brushes.Black,		  Foreground = Brushes.Lime, FontSize = 22, Height = 20, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new Thickness(1,1,1,1)	};
+				{Name = "btnEntries",		Content = "Entries=" + Entries,		    Background = Brushes.Black,		  Foreground = Brushes.Lime, FontSize = 22, Height = 20, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new Thickness(1,1,1,1)	};
 							
 				
 				closeButton.Click				+= OnButtonClick;
@@ -2176,6 +2186,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				chartWindow.MainMenu.Add(btnStrategySettings);
 				chartWindow.MainMenu.Add(Daily_PLT);
 				chartWindow.MainMenu.Add(Daily_LOSS);
+				chartWindow.MainMenu.Add(btnEntries);
 				}
 				UserControlCollection.Add(myGrid);}
 		});
@@ -2185,8 +2196,14 @@ namespace NinjaTrader.NinjaScript.Strategies
 			
 		else if (State == State.Terminated)
 		{
-			// No chart means no buttons were ever created, so there is nothing to tear down. This
-			// return also skips the timer shutdown further down.
+			// The timer runs with or without a chart, so it is stopped first. No chart means no
+			// buttons were ever created, so there is nothing to tear down.
+			if (myTimer != null)
+			{
+				myTimer.Enabled				= false;
+				myTimer.Elapsed				-= new ElapsedEventHandler(TimerEventProcessor);
+				myTimer						= null;
+			}
 			if (ChartControl == null)
 				return;
 				// Removal runs on the UI thread that owns the controls. Each handler is detached

@@ -859,6 +859,20 @@ namespace NinjaTrader.NinjaScript.Strategies
 				}
 			}
 			#endregion
+
+			// The break-even price is now the stop of the legs whose stops FollowIndicators moves
+			// (TrailStop_by_Bar, BreakEven_Stop), so that it only moves them further in the
+			// position's favour.
+			int held = Position.MarketPosition == MarketPosition.Long ? 1 : Position.MarketPosition == MarketPosition.Short ? -1 : 0;
+			if (button != null && held != 0 && held * (Close[0] - Position.AveragePrice) > 1 * TickSize)
+			{
+				BelviNoLorraVel_StopLoss_Type[] types = { pStopLoss_Type, bStopLoss_Type, cStopLoss_Type, eStopLoss_Type };
+				if (held != legStopsDirection)
+					PutBackLegs(held);
+				for (int leg = 0; leg < 4; leg++)
+					if (types[leg] == BelviNoLorraVel_StopLoss_Type.TrailStop_by_Bar || types[leg] == BelviNoLorraVel_StopLoss_Type.BreakEven_Stop)
+						legStops[leg] = Position.AveragePrice + held * TickSize;
+			}
 		}
 		#endregion
     }

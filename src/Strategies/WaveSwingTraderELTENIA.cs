@@ -12,6 +12,7 @@ using NinjaTrader.Data;
 using NinjaTrader.Gui;
 using NinjaTrader.Gui.Chart;
 using NinjaTrader.NinjaScript.Indicators;
+using NinjaTrader.NinjaScript.DrawingTools;
 using SharpDX;
 using SharpDX.Direct2D1;
 using SharpDX.DirectWrite;
@@ -135,8 +136,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 		private NinjaTrader.Gui.Tools.QuantityUpDown myQuantityUpDown4;
 		private NinjaTrader.NinjaScript.Indicators.ELTENIASwinger ELTENIASwinger1;
 		/// <summary>
-		/// The click flags all start false. The manual (M-prefixed) and plain buy/sell buttons each
-		/// have their own flag.
+		/// The click flags start false, except Remove_ButtonsClicked. The manual (M-prefixed) and
+		/// plain buy/sell buttons each have their own flag.
 		/// </summary>
 		private bool MbtnBUYTradesClicked;
 		private bool MbtnSELLTradesClicked;
@@ -237,30 +238,18 @@ namespace NinjaTrader.NinjaScript.Strategies
 		private double dailyEquity_ClosedOpenCommishPnl=0.0;
 		/// <summary>
 		/// The entry rule's direction on the bar before (1 long, -1 short, 0 neither); a limit entry
-		/// being chased, its first bar and how many bars it is chased; the stop each leg follows and
-		/// the side it was set for.
+		/// being chased, its first bar and how many bars it is chased; the stop each leg follows,
+		/// whether its target follows the VWAP, and the side they were set for.
 		/// </summary>
 		private int lastEntryDirection, chaseDirection, chaseStartBar, chaseBars;
 		private double[] legStops = new double[4];
+		private bool[] legTargets = new bool[4];
 		private int legStopsDirection;
 
 		protected override void OnBarUpdate()
 		{
 			if (BarsInProgress != 0 || CurrentBar < BarsRequiredToTrade)
 				return;
-
-			// Without a chart there is no control panel: the switches are their settings.
-			if (ChartControl == null)
-			{
-				closeButtonClicked		= Auto_Switch;
-				btnBUYTradesClicked		= Long_Switch;
-				btnSELLTradesClicked	= Short_Switch;
-				Indi_ExitClicked		= Ind_Exit_Switch;
-				ScalingClicked			= Scaling_Switch;
-				Daily_PLPT				= pDailyMaxGain_On;
-				Daily_LOSST				= pDailyMaxLoss_On;
-				TIME_ON_OFFT			= UseSession1 || UseSession2 || UseSession3 || UseSession4 || UseSession5 || UseSession6;
-			}
 
 			// Today's PnL: realized since the session's first bar, plus open; the day's peak starts again.
 			if (Bars.IsFirstBarOfSession)
@@ -287,13 +276,18 @@ namespace NinjaTrader.NinjaScript.Strategies
 
 			ExitOnSessionEnd();
 
-			// Entries, from flat, on the bar the entry rule turns long or short.
+			// The legs' stops and targets follow the indicators, and are put back before a new entry.
+			int held = Position.MarketPosition == MarketPosition.Long ? 1 : Position.MarketPosition == MarketPosition.Short ? -1 : 0;
+			FollowIndicators(held);
+
+			// Entries, from flat, on the bar the entry rule turns long or short; the first bar
+			// evaluated only records the rule's direction.
 			int entryDirection	= RuleDirection(WEntry.ToString());
-			bool flat			= Position.MarketPosition == MarketPosition.Flat;
-			bool ready			= flat && EquityOkayToTrade && closeButtonClicked && (!TIME_ON_OFFT || IsValidTradeTime());
+			bool turned			= entryDirection != lastEntryDirection && CurrentBar > BarsRequiredToTrade;
+			bool ready			= EquityOkayToTrade && closeButtonClicked && (!TIME_ON_OFFT || IsValidTradeTime());
 			bool longsOn		= Backtesting ? Longs : btnBUYTradesClicked;
 			bool shortsOn		= Backtesting ? Shorts : btnSELLTradesClicked;
-			if (ready && entryDirection != lastEntryDirection && (entryDirection > 0 && longsOn || entryDirection < 0 && shortsOn))
+			if (held == 0 && ready && turned && (entryDirection > 0 && longsOn || entryDirection < 0 && shortsOn))
 			{
 				EnterLegs(entryDirection);
 				bool limit		= pEntryOrder_Type == BelviNoLorraVel_EntryOrder_Type.Limit;
@@ -301,8 +295,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 				chaseStartBar	= CurrentBar;
 				chaseBars		= ChaseBars();
 			}
-			// A limit entry is re-sent at the new close while the rule holds, for the chase bars;
-			// an order not re-sent lapses at the bar's end.
+			// A limit entry is re-sent at the new close while the rule holds, for the chase bars,
+			// also after its first legs have filled; an order not re-sent lapses at the bar's end.
 			else if (chaseDirection != 0 && ready && entryDirection == chaseDirection && CurrentBar - chaseStartBar < chaseBars)
 				EnterLegs(chaseDirection);
 			else
@@ -310,7 +304,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 			lastEntryDirection = entryDirection;
 
 			// Exits when the exit rule turns against the position.
-			int held = Position.MarketPosition == MarketPosition.Long ? 1 : Position.MarketPosition == MarketPosition.Short ? -1 : 0;
 			if (Indi_ExitClicked && held != 0 && WExit != WExit_IBX_Calculate_2_TrendMode_input_data_Tyoe.No_Exit)
 			{
 				bool exit = WExit == WExit_IBX_Calculate_2_TrendMode_input_data_Tyoe.StpMA_Alone_Yellow
@@ -319,8 +312,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 				if (exit)
 					ClosePosition("Indicator_Exit");
 			}
-
-			FollowIndicators(held);
 		}
 
 		private void ClosePosition(string signalName)
@@ -426,8 +417,30 @@ namespace NinjaTrader.NinjaScript.Strategies
 				else
 					EnterShortLimit(0, false, quantities[leg], price, name);
 				if (Chase_bar_dot)
-					NinjaTrader.NinjaScript.DrawingTools.Draw.Dot(this, name + "_Chase" + CurrentBar, false, 0, price, direction > 0 ? Brushes.Lime : Brushes.Red);
+					Draw.Dot(this, name + "_Chase" + CurrentBar, false, 0, price, direction > 0 ? Brushes.Lime : Brushes.Red);
 			}
+		}
+
+		/// <summary>
+		/// When the position ends, each leg whose stop or target was moved for it gets its own ticks
+		/// stop and target back, since the platform gives a signal name's next entry the last value
+		/// set for that name; then the legs follow the new side.
+		/// </summary>
+		private void PutBackLegs(int held)
+		{
+			double[] stopTicks	= { pStopLoss_Ticks, bStopLoss_Ticks, cStopLoss_Ticks, eStopLoss_Ticks };
+			int[] targetTicks	= { pProfTrgt_1_Ticks, pProfTrgt_2_Ticks, pProfTrgt_3_Ticks, pProfTrgt_4_Ticks };
+			for (int leg = 0; leg < 4; leg++)
+				foreach (string name in legStopsDirection > 0 ? new[] { "LE", "LM_E" } : new[] { "SE", "SM_E" })
+				{
+					if (legStops[leg] != 0)
+						SetStopLoss(name + (leg + 1), CalculationMode.Ticks, stopTicks[leg], false);
+					if (legTargets[leg])
+						SetProfitTarget(name + (leg + 1), CalculationMode.Ticks, targetTicks[leg]);
+				}
+			legStops			= new double[4];
+			legTargets			= new bool[4];
+			legStopsDirection	= held;
 		}
 
 		/// <summary>
@@ -437,10 +450,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		private void FollowIndicators(int held)
 		{
 			if (held != legStopsDirection)
-			{
-				legStops			= new double[4];
-				legStopsDirection	= held;
-			}
+				PutBackLegs(held);
 			if (held == 0)
 				return;
 
@@ -481,8 +491,11 @@ namespace NinjaTrader.NinjaScript.Strategies
 					int plot		= (targets[leg] == BelviNoLorraVel_ProfTrgt_Type.VWAP_PrftTrgt_level_1 ? 1 : 3) + (held > 0 ? 0 : 1);
 					double target	= VWAPTargetsELTENIA1.Values[plot][0];
 					if (target > 0)
+					{
+						legTargets[leg] = true;
 						foreach (string name in names)
 							SetProfitTarget(name, CalculationMode.Price, target);
+					}
 				}
 			}
 		}
