@@ -1,7 +1,8 @@
-// The start: does the platform's part for one script and no more. It reads the bars, creates the
-// script named on the command line, applies Setting=Value pairs as the settings dialog would, takes
-// the script through its states, runs it over every bar, and prints the last value of each plot and,
-// for a strategy, the orders it submitted.
+// The start: does the platform's part for one script and no more. It creates the script named on the
+// command line (SetDefaults runs then), applies the Setting=Value pairs as the settings dialog would,
+// reads the bars, takes the script through Configure, DataLoaded and Historical, runs it over every
+// bar, then Terminated, and prints the last value of each plot and, for a strategy, the orders it
+// submitted.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

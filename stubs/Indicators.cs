@@ -112,7 +112,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		}
 	}
 
-	/// <summary>Triangular moving average: the SMA of the SMA, over half the period each.</summary>
+	/// <summary>Triangular moving average: the SMA of price over (N + 1) / 2 bars, averaged again over N / 2 + 1 bars (both (N + 1) / 2 for an odd N).</summary>
 	public class TMA : PeriodIndicator
 	{
 		private Series<double> inner;
@@ -121,7 +121,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			if (inner == null)
 				inner = new Series<double>(this);
-			int first = (Period + 2) / 2, second = (Period + 1) / 2;
+			int first = (Period + 1) / 2, second = Period / 2 + 1;
 			double sum = 0;
 			for (int i = 0; i < Math.Min(first, CurrentBar + 1); i++)
 				sum += Input[i];

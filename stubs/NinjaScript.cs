@@ -169,7 +169,7 @@ namespace NinjaTrader.NinjaScript
 		public int BarsInProgress { get { return 0; } }
 		public bool IsFirstTickOfBar { get { return true; } }
 		public Instrument Instrument { get { return Bars == null ? null : Bars.Instrument; } }
-		public double TickSize { get { return Instrument == null ? 0.01 : Instrument.MasterInstrument.TickSize; } }
+		public double TickSize { get { return Instrument.MasterInstrument.TickSize; } }
 
 		public ISeries<double> Input { get { return input ?? Close; } set { input = value; } }
 		public ISeries<double>[] Inputs { get { return new[] { Input }; } }
@@ -227,10 +227,11 @@ namespace NinjaTrader.NinjaScript
 				child.AdvanceTo(state);
 		}
 
+		/// <summary>Steps through the states up to the host's; Terminated, which follows any state, directly.</summary>
 		private void AdvanceTo(State state)
 		{
 			while (State < state)
-				SetState(State + 1);
+				SetState(state == State.Terminated ? state : State + 1);
 		}
 
 		/// <summary>The host's part on each bar: hosted scripts first, then this one.</summary>
@@ -260,8 +261,7 @@ namespace NinjaTrader.NinjaScript
 		public int Count { get { return CurrentBar + 1; } }
 		public double GetValueAt(int barIndex) { return Value.GetValueAt(barIndex); }
 
-		private readonly List<Stroke> lines = new List<Stroke>();
-		public void AddLine(Brush brush, double value, string name) { lines.Add(new Stroke(brush)); }
+		public void AddLine(Brush brush, double value, string name) { }
 
 		public virtual string FormatPriceMarker(double price) { return price.ToString(); }
 
@@ -334,8 +334,11 @@ namespace NinjaTrader.NinjaScript
 		public Order ExitLongStopMarket(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double stopPrice, string signalName, string fromEntrySignal) { return Submit(OrderAction.Sell, OrderType.StopMarket, quantity, 0, stopPrice, signalName); }
 		public Order ExitShortStopMarket(int barsInProgressIndex, bool isLiveUntilCancelled, int quantity, double stopPrice, string signalName, string fromEntrySignal) { return Submit(OrderAction.BuyToCover, OrderType.StopMarket, quantity, 0, stopPrice, signalName); }
 
+		/// <summary>Records the order; before BarsRequiredToTrade the platform ignores it, and so does this.</summary>
 		private Order Submit(OrderAction action, OrderType type, int quantity, double limitPrice, double stopPrice, string signalName)
 		{
+			if (CurrentBar < BarsRequiredToTrade)
+				return null;
 			Order order = new Order { Name = signalName, OrderAction = action, OrderType = type, Quantity = quantity, LimitPrice = limitPrice, StopPrice = stopPrice };
 			orders.Add(order);
 			return order;
@@ -344,17 +347,13 @@ namespace NinjaTrader.NinjaScript
 
 	public abstract class MarketAnalyzerColumnBase : NinjaScriptBase { }
 
-	public abstract class PerformanceMetricBase : NinjaScriptBase
-	{
-		protected PerformanceMetricBase() { }
-	}
+	public abstract class PerformanceMetricBase : NinjaScriptBase { }
 }
 
 namespace NinjaTrader.Gui.NinjaScript
 {
 	public abstract class IndicatorRenderBase : NinjaTrader.NinjaScript.IndicatorBase
 	{
-		public ChartControl ChartControl { get { return null; } }
 		public ChartBars ChartBars { get { return null; } }
 		public ChartPanel ChartPanel { get { return null; } }
 		public SharpDX.Direct2D1.RenderTarget RenderTarget { get { return null; } }
@@ -366,7 +365,6 @@ namespace NinjaTrader.Gui.NinjaScript
 	{
 		private readonly System.Collections.ObjectModel.ObservableCollection<System.Windows.UIElement> userControlCollection = new System.Collections.ObjectModel.ObservableCollection<System.Windows.UIElement>();
 		public ChartControl ChartControl { get { return null; } }
-		public ChartBars ChartBars { get { return null; } }
 		public System.Collections.ObjectModel.ObservableCollection<System.Windows.UIElement> UserControlCollection { get { return userControlCollection; } }
 	}
 }
