@@ -174,15 +174,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 				if (Calculate == Calculate.OnBarClose)
 					Calculate = Calculate.OnPriceChange;
 						
-				// Negative Displacement values are clamped to zero, and the rest of the class
-				// works with this non-negative copy.
-				displacement				= (int)Math.Max(0.0, Displacement);
+				// The rest of the class works with this copy of Displacement, so the fill and the
+				// paint bars shift with the plots, a negative value to the left.
+				displacement				= Displacement;
 					
 				// Plots stay hidden until a full lookback window exists; the fill in OnRender uses
 				// the same limit.
 				BarsRequiredToPlot			= period;
-				// With displacement non-negative this equals period plus displacement. For
-				// example, 555 and 3 give 558, the first bar index that paint bars are applied to.
+				// Period plus a positive displacement, else period. For example, 555 and 3 give
+				// 558, the first bar index that paint bars are applied to.
 				totalBarsRequiredToPlot		= Math.Max(BarsRequiredToPlot, BarsRequiredToPlot + displacement);
 
 				// The upper and lower lines of each channel share one set of style settings. Plots

@@ -99,13 +99,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 				Plots[0].Width = 4;
 				Plots[1].IsOpacityVisible = false;
 				
-				sSMin						= new NinjaTrader.NinjaScript.Series<double>(this);	
-				sSMax						= new NinjaTrader.NinjaScript.Series<double>(this);
-				sTrend						= new NinjaTrader.NinjaScript.Series<double>(this);		
-				sUp							= new NinjaTrader.NinjaScript.Series<double>(this);
-				sDn							= new NinjaTrader.NinjaScript.Series<double>(this);
 				ArePlotsConfigurable		= false;
-				main						= new NinjaTrader.NinjaScript.Series<double>(this);	
 			}
 			else if (State == State.Configure)
 			{	try
@@ -118,6 +112,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 				}
 				catch (Exception e)
 				{	Print("Bar#"+CurrentBar+"  Step MA Line 137 "+e.ToString());}
+			}
+			else if (State == State.DataLoaded)
+			{
+				sSMin						= new NinjaTrader.NinjaScript.Series<double>(this);	
+				sSMax						= new NinjaTrader.NinjaScript.Series<double>(this);
+				sTrend						= new NinjaTrader.NinjaScript.Series<double>(this);		
+				sUp							= new NinjaTrader.NinjaScript.Series<double>(this);
+				sDn							= new NinjaTrader.NinjaScript.Series<double>(this);
+				main						= new NinjaTrader.NinjaScript.Series<double>(this);	
 			}
 		}
 		public void GetMinMaxValues(ChartControl chartControl, ref double min, ref double max)
@@ -205,12 +208,12 @@ namespace NinjaTrader.NinjaScript.Indicators
 					{
 						CandleOutlineBrush = candleOutlineNeutral;
 						BarBrush = barColorNeutral;
-					}
 					
-					// Up candles get a transparent body so only the outline color shows; this runs
-					// after PaintBars so it overrides the bar brush.
-					if (Open[0] < Close[0] && candles)
-						BarBrush = Brushes.Transparent;
+						// Up candles get a transparent body so only the outline color shows; as in
+						// the other modes, only while the bars are painted.
+						if (Open[0] < Close[0] && candles)
+							BarBrush = Brushes.Transparent;
+					}
 				}
 				
 				else if (ColorMode == 1) 
@@ -311,12 +314,13 @@ namespace NinjaTrader.NinjaScript.Indicators
 					}
 				}
 				
-				// The direction series is taken from the brush chosen above by reference equality,
-				// so if two of the up, down and neutral brushes are the same object the first
-				// match wins; with the HotPink defaults every bar reports 1.
-				if (PlotBrushes[0][0] == upColor)
+				// The direction series follows the rising / falling test that picks the plot color
+				// in modes 1 and 2, so it holds even when the up, down and neutral brushes are the
+				// same object, as with the HotPink defaults; mode 0 paints neutral and reports 0.
+				bool colored = ColorMode == 1 || ColorMode == 2;
+				if (colored && IsRising(Values[0]))
 					Values[1][0] = 1;
-				else if (PlotBrushes[0][0] == downColor)
+				else if (colored && IsFalling(Values[0]))
 					Values[1][0] = -1;
 				else
 					Values[1][0] = 0;
@@ -390,7 +394,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 					if (WiAverageType == STWST_MAAverageType2.SMA)
 						NP = 1;
 					else
-						NP = (iLen - count) * 1.0 / iLen * 1.0;
+						NP = (iLen - count + 1) * 1.0 / iLen * 1.0;
 					
 					vsum = vsum + NP * (High[count] - Low[count]);
 					Wsum = Wsum + NP;
@@ -416,7 +420,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		[XmlIgnore]
 		public Series<double> Val
 		{
-			// Reports 1, -1 or 0 from the plot color of each bar, for use by other scripts.
+			// Reports 1, -1 or 0 as the line rises, falls or holds, for use by other scripts.
 			get { return Values[1]; }
 		}
 		[Browsable(false)]
@@ -424,7 +428,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 		public Series<double> Direction
 		{
 			// Exposes the raw trend state: 1, -1, or 0 until the first band break, unlike Val
-			// which follows the plot color.
+			// which follows the line's rise and fall.
 			get { return sTrend; }
 		}
 		#region Properties

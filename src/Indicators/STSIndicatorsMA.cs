@@ -342,17 +342,16 @@ namespace NinjaTrader.NinjaScript.Indicators
 					 Plots[0].Width = 4;
 					 Plots[1].IsOpacityVisible = false;
 					
+					 ArePlotsConfigurable = false;
+            }
+            else if (State == State.DataLoaded)
+            {
 					 sSMin 	   = new Series<double>(this);
                 sSMax 	   = new Series<double>(this);
                 sTrend    = new Series<double>(this);
                 sUp       = new Series<double>(this);
                 sDn       = new Series<double>(this);
-					 ArePlotsConfigurable = false;
-					
 					main = new Series<double>(this);
-            }
-            else if (State == State.DataLoaded)
-            {
 				try
 				{   
 					// Applies the user's width, style and dash at load, replacing the width 4 set
@@ -471,11 +470,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 					{
 						CandleOutlineBrush = candleOutlineNeutral;
 						BarBrush = barColorNeutral;
+						// Up bars (Close above Open) are drawn hollow. candles is set at DataLoaded,
+						// and as in the other modes the hollowing applies only while bars are painted.
+						if (Open[0] < Close[0] && candles)
+						{ BarBrush = Brushes.Transparent; }
 					}
-					// Up bars (Close above Open) are drawn hollow. candles is set at DataLoaded,
-					// and in this mode the hollowing applies even when PaintBars is off.
-					if (Open[0] < Close[0] && candles)
-					{ BarBrush = Brushes.Transparent; }
 				}
 
 				else if (ColorMode == 1)
@@ -543,13 +542,13 @@ namespace NinjaTrader.NinjaScript.Indicators
 					}
 				}
 				
-				// Val is derived from which brush was picked, compared by reference: +1 for
-				// upColor, -1 for downColor, otherwise 0. If two color settings hold the same
-				// brush object, the first match wins. ColorMode 0 paints ColorNeutral, so it
-				// normally reports 0.
-				if(PlotBrushes[0][0] == upColor)
+				// Val follows the rising / falling test that picks the plot color in modes 1 and 2:
+				// +1 rising, -1 falling, otherwise 0, even when two color settings hold the same
+				// brush object. ColorMode 0 paints ColorNeutral, so it reports 0.
+				bool colored = ColorMode == 1 || ColorMode == 2;
+				if(colored && IsRising(Values[0]))
 				Values[1][0] = 1;
-				else if(PlotBrushes[0][0] == downColor)
+				else if(colored && IsFalling(Values[0]))
 				Values[1][0] = -1;
 				else Values[1][0] = 0;				
 			
@@ -621,11 +620,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 				for(int i=1; i<=iLen; i++)
 				{
                     // SMA gives every bar weight 1. Otherwise the weight falls linearly as (iLen -
-                    // i) / iLen, so the oldest bar read (i = iLen) counts zero.
+                    // i + 1) / iLen, so the oldest bar read (i = iLen) counts 1 / iLen.
                     if (WiAverageType == ELTENIA_MAAverageType2.SMA)
                     w = 1;
                     else
-                    w = 1.0 * (iLen - i) / iLen;
+                    w = 1.0 * (iLen - i + 1) / iLen;
 
                     sumWATR = sumWATR + w * (High[i] - Low[i]);
                     weight = weight + w;
