@@ -208,7 +208,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 						pEntry_4_Qty = myQuantityUpDown4.Value;
 					
 					}));
-					return;
 				}
 
 				if (State == State.Terminated)

@@ -2202,6 +2202,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			{
 				myTimer.Enabled				= false;
 				myTimer.Elapsed				-= new ElapsedEventHandler(TimerEventProcessor);
+				myTimer.Dispose();
 				myTimer						= null;
 			}
 			if (ChartControl == null)
@@ -2345,6 +2346,9 @@ namespace NinjaTrader.NinjaScript.Strategies
 				MbtnSELLTrades				= null;
 			}
 			
+			// The grid itself leaves the chart, so a strategy enabled again adds only its own.
+			UserControlCollection.Remove(myGrid);
+			
 			
 			
 			// These menu items are removed but their fields are not nulled, unlike the grid
@@ -2387,18 +2391,22 @@ namespace NinjaTrader.NinjaScript.Strategies
 			if (myQuantityUpDown1 != null)
 			{
 				chartWindow.MainMenu.Remove(myQuantityUpDown1);
+				myQuantityUpDown1.ValueChanged	-= myQuantityUpDownValueChanged;
 			}
 			if (myQuantityUpDown2 != null)
 			{
 				chartWindow.MainMenu.Remove(myQuantityUpDown2);
+				myQuantityUpDown2.ValueChanged	-= myQuantityUpDownValueChanged;
 			}
 			if (myQuantityUpDown3 != null)
 			{
 				chartWindow.MainMenu.Remove(myQuantityUpDown3);
+				myQuantityUpDown3.ValueChanged	-= myQuantityUpDownValueChanged;
 			}
 			if (myQuantityUpDown4 != null)
 			{
 				chartWindow.MainMenu.Remove(myQuantityUpDown4);
+				myQuantityUpDown4.ValueChanged	-= myQuantityUpDownValueChanged;
 			}
 				// The final quantities from the up-down controls are copied back into the
 				// entry-quantity properties. The nested Invoke is already on the UI thread, so it

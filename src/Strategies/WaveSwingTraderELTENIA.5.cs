@@ -44,7 +44,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			// Example: cumulative profit 1250 with a baseline of 1000 shows 250.
 			RealizedPnL = SystemPerformance.AllTrades.TradesPerformance.Currency.CumProfit - priorTradesCumProfit;
 			
-			if (stopTSdrawing)
+			if (extra_PnL && stopTSdrawing)
 				{
 					Draw.TextFixed(this, "tag133", "Extra Profit", 
 					TextPosition.BottomRight,
@@ -62,10 +62,9 @@ namespace NinjaTrader.NinjaScript.Strategies
 					BreakEvenTriggered = true;
 				}
 				
-				// This condition repeats the one that sets BreakEvenTriggered, so the flag alone
-				// never keeps the exit firing. The exit orders and the log entry are sent again on
-				// every tick while profit stays above the amount.
-				if (BreakEvenPnLAmount < RealizedPnL + UnrealizedPnL && BreakEvenTriggered)
+				// The exit orders and the log entry are sent once: EquityOkayToTrade is cleared
+				// here, and OnBarUpdate keeps it cleared for the rest of the session.
+				if (BreakEvenPnLAmount < RealizedPnL + UnrealizedPnL && BreakEvenTriggered && EquityOkayToTrade)
 				{ 
 				  	// EquityOkayToTrade stays false after this point. The "Daily Profit Hit" and
 				  	// "Daily Loss Hit" pop-ups below depend on it.
@@ -134,20 +133,27 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 				 {	
 				 
 			  		Draw.TextFixed(this, "tag3", "                 Buyers in Control \n",TextPosition.TopLeft, Brushes.Lime,new SimpleFont("Arial", 16), Brushes.Lime, Brushes.Navy,100);
-					// This tag has a leading space, so it is a separate object from "tag4" in the
-					// right layout. Switching layouts leaves both on the chart.
-					Draw.TextFixed(this, " tag4", "\n                 Exit Short",TextPosition.TopLeft,Brushes.Pink, new SimpleFont("Arial", 16), Brushes.Transparent, Brushes.Transparent, 100);
+					// The same tag as in the right layout, so switching layouts replaces the text.
+					Draw.TextFixed(this, "tag4", "\n                 Exit Short",TextPosition.TopLeft,Brushes.Pink, new SimpleFont("Arial", 16), Brushes.Transparent, Brushes.Transparent, 100);
 				}
 				
 				if (Close[0] < ELTENIA2VWAP1.SessionVWAP[0])  //GGGGBBBBBBBBBBBBBBB	
 				{
 				 	Draw.TextFixed(this, "tag3", "                 Sellers in Control \n",TextPosition.TopLeft, Brushes.Pink, new SimpleFont("Arial", 16),Brushes.Pink, Brushes.Brown, 100);
-					Draw.TextFixed(this, " tag4", "\n                 Exit Long",TextPosition.TopLeft, Brushes.Lime, new SimpleFont("Arial", 16), Brushes.Transparent, Brushes.Transparent, 100);
+					Draw.TextFixed(this, "tag4", "\n                 Exit Long",TextPosition.TopLeft, Brushes.Lime, new SimpleFont("Arial", 16), Brushes.Transparent, Brushes.Transparent, 100);
 				}
 			
 		}	
 	} //()-(-_-)-()----()-(-_-)-()---- EasyTimeStuff VWAP()-(-_-)-()----------()-(-_-)-()---- EasyTimeStuff VWAP()-(-_-)-()---- 
                
+		
+		// minimumfortheday only increases during the day (OnBarUpdate starts it again on each
+		// session's first bar). It tracks the highest realized plus open profit, despite its name,
+		// on every tick whether the panel below is shown or not.
+		if (RealizedPnL+UnrealizedPnL > minimumfortheday)		// 12/9/14
+		{
+			minimumfortheday = RealizedPnL+UnrealizedPnL;
+		}
 		
 		// The PnL panel is drawn only while Remove_ButtonsClicked is true. PL_BOX chooses between
 		// the dark SMALL style and the White style, which use the same tags and layout.
@@ -249,12 +255,6 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 		Draw.TextFixed(this, "STop_2", "2-StopTradingTime:  OFF \n\n\n\n\n",TextPosition.BottomLeft,Brushes.Gold,gPnLFont,Brushes.Transparent,Brushes.Transparent,100);
 		}	   
 	  
-		// minimumfortheday only increases during the day (OnBarUpdate starts it again on each
-		// session's first bar). It tracks the highest realized plus open profit, despite its name.
-		if (RealizedPnL+UnrealizedPnL > minimumfortheday)		// 12/9/14
-		{
-			minimumfortheday = RealizedPnL+UnrealizedPnL;
-		}
 										//6.8.14//
 		Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+minimumfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Pink,Trailing,Brushes.Transparent,Brushes.Transparent,100);
 
@@ -379,12 +379,6 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 			Draw.TextFixed(this, "STop_2", "2-StopTradingTime:  OFF \n\n\n\n\n",TextPosition.BottomLeft,Brushes.Blue,gPnLFont,Brushes.Transparent,Brushes.Transparent,100);
 			}	   
 		  
-			// The White layout updates minimumfortheday in the same way. Only one layout runs per
-			// tick, so the peak advances once per tick.
-			if (RealizedPnL+UnrealizedPnL > minimumfortheday)		// 12/9/14
-			{
-				minimumfortheday = RealizedPnL+UnrealizedPnL;
-			}
 											//6.8.14//
 			Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+minimumfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Red,Trailing,Brushes.Transparent,Brushes.Transparent,100);
 

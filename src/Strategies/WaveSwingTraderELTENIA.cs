@@ -258,19 +258,21 @@ namespace NinjaTrader.NinjaScript.Strategies
 				minimumfortheday		= 0;
 				dailyTargetReached		= false;
 				dailyStopHappened		= false;
+				BreakEvenTriggered		= false;
 			}
 			RealizedPnL			= SystemPerformance.AllTrades.TradesPerformance.Currency.CumProfit - priorTradesCumProfit;
 			UnrealizedPnL		= Position.GetUnrealizedProfitLoss(NinjaTrader.Cbi.PerformanceUnit.Currency, Close[0]);
 			double dayPnL		= RealizedPnL + UnrealizedPnL;
 			minimumfortheday	= Math.Max(minimumfortheday, dayPnL);
 
-			// Daily limits: once one is reached the position is closed and no entry follows that day.
+			// Daily limits: once one is reached (or the break-even PnL exit has run) the position is
+			// closed and no entry follows that day.
 			// The trailing loss limit is measured down from the day's peak, as "Trail PnL" shows.
 			if (Daily_PLPT && dayPnL >= pDailyMaxGain_Amt)
 				dailyTargetReached	= true;
 			if (Daily_LOSST && dayPnL <= (UseTrailingPnL_Loss ? minimumfortheday : 0) - pDailyMaxLoss_Amt)
 				dailyStopHappened	= true;
-			EquityOkayToTrade = !dailyTargetReached && !dailyStopHappened;
+			EquityOkayToTrade = !dailyTargetReached && !dailyStopHappened && !BreakEvenTriggered;
 			if (!EquityOkayToTrade)
 				ClosePosition("Daily_Limit");
 

@@ -86,6 +86,15 @@ namespace NinjaTrader.NinjaScript.Strategies
 			if (CurrentBars[0] < 1)
 				return;
 			
+			 //Restablecer la variable de tendencia
+			if(Position.MarketPosition == MarketPosition.Flat)
+			{ 
+			    // This runs before the entry checks: an entry fills on a later bar, so the Trend it
+			    // sets is kept while the position is still flat, and the Trend 0 entries fire once
+			    // the position has been closed.
+			    Trend = 0; 
+			}
+			
 			//acciones de compra-venta
 			
 			if(Times[0][0].TimeOfDay >= TimeOpen.TimeOfDay && Times[0][0].TimeOfDay <= Timeclose.TimeOfDay && DaysOk &&  Close[0] > EMASlopeColor1[0] + Umbralup && Trend == 1) // Comprar 
@@ -134,13 +143,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 			{
 				EnterShort (Convert.ToInt32(QuantityStocks),"sell");
 				Trend =1;
-			}
-			 //Restablecer la variable de tendencia
-			if(Position.MarketPosition == MarketPosition.Flat)
-			{ 
-			    // This runs after the entry checks, so the Trend 0 entries can fire on a later bar
-			    // once the position is flat.
-			    Trend = 0; 
 			}
 							
 		}
