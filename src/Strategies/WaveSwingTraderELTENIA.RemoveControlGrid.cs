@@ -28,7 +28,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		/// Removes the chart UI this strategy built. All of it, including the toolbar items and the
 		/// timer, runs only when myGrid is set.
 		/// </summary>
-		private void ql()	
+		private void RemoveControlGrid()
 		{
 			if (myGrid != null)
 			{
