@@ -34,19 +34,19 @@ namespace NinjaTrader.NinjaScript.Strategies
 					// by Entries, so Entries=2 sends at most E1 and E2.
 					if(pEntry_1_Qty != 0)
 					{
-					 EnterLong(pEntry_1_Qty, string.Format("LM_E1"));
+					 EnterLong(pEntry_1_Qty, "LM_E1");
 					 }
 					if(Entries >= 2 && pEntry_2_Qty != 0)
 					{
-					 EnterLong(pEntry_2_Qty, string.Format("LM_E2"));
+					 EnterLong(pEntry_2_Qty, "LM_E2");
 					 }
 					if(Entries >= 3 && pEntry_3_Qty != 0)
 					{
-					 EnterLong(pEntry_3_Qty, string.Format("LM_E3"));
+					 EnterLong(pEntry_3_Qty, "LM_E3");
 					 }
 					if(Entries >= 4 && pEntry_4_Qty != 0)
 					{
-					 EnterLong(pEntry_4_Qty, string.Format("LM_E4"));
+					 EnterLong(pEntry_4_Qty, "LM_E4");
 					 }
 					return;
 					}
@@ -54,19 +54,19 @@ namespace NinjaTrader.NinjaScript.Strategies
 				{ 
 					if(pEntry_1_Qty != 0)
 					{
-					 EnterShort(pEntry_1_Qty, string.Format("SM_E1"));
+					 EnterShort(pEntry_1_Qty, "SM_E1");
 					 }
 					if(Entries >= 2 && pEntry_2_Qty != 0)
 					{
-					 EnterShort(pEntry_2_Qty, string.Format("SM_E2"));
+					 EnterShort(pEntry_2_Qty, "SM_E2");
 					 }
 					if(Entries >= 3 && pEntry_3_Qty != 0)
 					{
-					 EnterShort(pEntry_3_Qty, string.Format("SM_E3"));
+					 EnterShort(pEntry_3_Qty, "SM_E3");
 					 }
 					if(Entries >= 4 && pEntry_4_Qty != 0)
 					{
-					 EnterShort(pEntry_4_Qty, string.Format("SM_E4"));
+					 EnterShort(pEntry_4_Qty, "SM_E4");
 					 }
 	        	}
             }
@@ -113,19 +113,19 @@ namespace NinjaTrader.NinjaScript.Strategies
 				{
 					if(pEntry_1_Qty != 0)
 					{
-					 EnterLong(pEntry_1_Qty, string.Format("LM_E1"));
+					 EnterLong(pEntry_1_Qty, "LM_E1");
 					 }
 					if(Entries >= 2 && pEntry_2_Qty != 0)
 					{
-					 EnterLong(pEntry_2_Qty, string.Format("LM_E2"));
+					 EnterLong(pEntry_2_Qty, "LM_E2");
 					 }
 					if(Entries >= 3 && pEntry_3_Qty != 0)
 					{
-					 EnterLong(pEntry_3_Qty, string.Format("LM_E3"));
+					 EnterLong(pEntry_3_Qty, "LM_E3");
 					 }
 					if(Entries >= 4 && pEntry_4_Qty != 0)
 					{
-					 EnterLong(pEntry_4_Qty, string.Format("LM_E4"));
+					 EnterLong(pEntry_4_Qty, "LM_E4");
 					 }
 				return;
 				}
@@ -142,19 +142,19 @@ namespace NinjaTrader.NinjaScript.Strategies
 				{
 					if(pEntry_1_Qty != 0)
 					{
-					 EnterShort(pEntry_1_Qty, string.Format("SM_E1"));
+					 EnterShort(pEntry_1_Qty, "SM_E1");
 					 }
 					if(Entries >= 2 && pEntry_2_Qty != 0)
 					{
-					 EnterShort(pEntry_2_Qty, string.Format("SM_E2"));
+					 EnterShort(pEntry_2_Qty, "SM_E2");
 					 }
 					if(Entries >= 3 && pEntry_3_Qty != 0)
 					{
-					 EnterShort(pEntry_3_Qty, string.Format("SM_E3"));
+					 EnterShort(pEntry_3_Qty, "SM_E3");
 					 }
 					if(Entries >= 4 && pEntry_4_Qty != 0)
 					{
-					 EnterShort(pEntry_4_Qty, string.Format("SM_E4"));
+					 EnterShort(pEntry_4_Qty, "SM_E4");
 					 }
 				return;
 	     			}
@@ -395,7 +395,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		
 		/// <summary>
 		/// Removes each toolbar button from the chart window's main menu and detaches its click
-		/// handler. The cast assumes MainMenu is an ObservableCollection&lt;object&gt;.
+		/// handler.
 		/// </summary>
 		private void DisposeCleanUp()
 		{
@@ -403,7 +403,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			// runs even when the field is null.
 			if(Remove_Buttons != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(Remove_Buttons);
+                chartWindow.MainMenu.Remove(Remove_Buttons);
             }
             Remove_Buttons.Click  -= new System.Windows.RoutedEventHandler(OnButtonClick);
 			
@@ -411,73 +411,73 @@ namespace NinjaTrader.NinjaScript.Strategies
 			
             if(btnExitTrades != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(btnExitTrades);
+                chartWindow.MainMenu.Remove(btnExitTrades);
             }
             btnExitTrades.Click  -= new System.Windows.RoutedEventHandler(btnExitTradesClick);
 			
             if(Close_1 != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(Close_1);
+                chartWindow.MainMenu.Remove(Close_1);
             }
             Close_1.Click  -= new System.Windows.RoutedEventHandler(Close_1Click);
 			
 			if(Close_2 != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(Close_2);
+                chartWindow.MainMenu.Remove(Close_2);
             }
             Close_2.Click  -= new System.Windows.RoutedEventHandler(Close_2Click);
 			
 			if(Close_3 != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(Close_3);
+                chartWindow.MainMenu.Remove(Close_3);
             }
             Close_3.Click  -= new System.Windows.RoutedEventHandler(Close_3Click);
 			
 			if(Close_4 != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(Close_4);
+                chartWindow.MainMenu.Remove(Close_4);
             }
             Close_4.Click  -= new System.Windows.RoutedEventHandler(Close_4Click);
 			
             if(btnBUYTrades != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(btnBUYTrades);
+                chartWindow.MainMenu.Remove(btnBUYTrades);
             }
             btnBUYTrades.Click  -= new System.Windows.RoutedEventHandler(btnBUYTradesClick);
 			
             if(btnSELLTrades != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(btnSELLTrades);
+                chartWindow.MainMenu.Remove(btnSELLTrades);
             }
             btnSELLTrades.Click  -= new System.Windows.RoutedEventHandler(btnSELLTradesClick);
 			
 			if(MbtnBUYTrades != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(MbtnBUYTrades);
+                chartWindow.MainMenu.Remove(MbtnBUYTrades);
             }
             MbtnBUYTrades.Click  -= new System.Windows.RoutedEventHandler(MbtnBUYTradesClick);
             
 			if(MbtnSELLTrades != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(MbtnSELLTrades);
+                chartWindow.MainMenu.Remove(MbtnSELLTrades);
             }
             MbtnSELLTrades.Click  -= new System.Windows.RoutedEventHandler(MbtnSELLTradesClick);
 			
             if(btnEntries != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(btnEntries);
+                chartWindow.MainMenu.Remove(btnEntries);
             }
             btnEntries.Click  -= new System.Windows.RoutedEventHandler(btnEntriesClick);
 			
             if(BEvenStop != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(BEvenStop);
+                chartWindow.MainMenu.Remove(BEvenStop);
             }
             BEvenStop.Click  -= new System.Windows.RoutedEventHandler(BEvenStopClick);
             
             if(ReversTrade != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(ReversTrade);
+                chartWindow.MainMenu.Remove(ReversTrade);
             }
             ReversTrade.Click  -= new System.Windows.RoutedEventHandler(ReversTradeClick);
 			
@@ -486,19 +486,19 @@ namespace NinjaTrader.NinjaScript.Strategies
             // do no harm.
             if(btnExitTrades != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(btnExitTrades);
+                chartWindow.MainMenu.Remove(btnExitTrades);
             }
             btnExitTrades.Click  -= new System.Windows.RoutedEventHandler(btnExitTradesClick);
 			
             if(btnExitTrades != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(btnExitTrades);
+                chartWindow.MainMenu.Remove(btnExitTrades);
             }
             btnExitTrades.Click  -= new System.Windows.RoutedEventHandler(btnExitTradesClick);
 			
             if(btnExitTrades != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(btnExitTrades);
+                chartWindow.MainMenu.Remove(btnExitTrades);
             }
             btnExitTrades.Click  -= new System.Windows.RoutedEventHandler(btnExitTradesClick);
 			
@@ -506,7 +506,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			
 			if(Indi_Exit != null)
             {
-                ((System.Collections.ObjectModel.ObservableCollection<object>)((NTWindow)chartWindow).MainMenu).Remove(Indi_Exit);
+                chartWindow.MainMenu.Remove(Indi_Exit);
             }
             Indi_Exit.Click  -= new System.Windows.RoutedEventHandler(OnButtonClick);
  		}
