@@ -147,12 +147,12 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 	} //()-(-_-)-()----()-(-_-)-()---- EasyTimeStuff VWAP()-(-_-)-()----------()-(-_-)-()---- EasyTimeStuff VWAP()-(-_-)-()---- 
                
 		
-		// minimumfortheday only increases during the day (OnBarUpdate starts it again on each
-		// session's first bar). It tracks the highest realized plus open profit, despite its name,
-		// on every tick whether the panel below is shown or not.
-		if (RealizedPnL+UnrealizedPnL > minimumfortheday)		// 12/9/14
+		// peakfortheday only increases during the day (OnBarUpdate starts it again on each
+		// session's first bar). It tracks the highest realized plus open profit on every tick,
+		// whether the panel below is shown or not.
+		if (RealizedPnL+UnrealizedPnL > peakfortheday)		// 12/9/14
 		{
-			minimumfortheday = RealizedPnL+UnrealizedPnL;
+			peakfortheday = RealizedPnL+UnrealizedPnL;
 		}
 		
 		// The PnL panel is drawn only while Remove_ButtonsClicked is true. PL_BOX chooses between
@@ -165,8 +165,7 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 	// The text fields are placed by trailing newline counts. Each extra "\n" lifts a line one row
 	// above the BottomLeft anchor, so changing those counts reorders the rows of the panel.
 	Draw.TextFixed(this, "BackgroundBox", "-----------------------------------------__------\n\n\n\n\n\n\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Transparent,gPnLFont,Brushes.Cyan,Brushes.Black,100);
-	// The assignment gPnLFont = gPnLFont passes the same font unchanged.
-	Draw.TextFixed(this, "PnL", "      Unrealized PnL:\t\t\nToday realized PnL:",TextPosition.BottomLeft,Brushes.Yellow,gPnLFont = gPnLFont,Brushes.Transparent,Brushes.Transparent,100);
+	Draw.TextFixed(this, "PnL", "      Unrealized PnL:\t\t\nToday realized PnL:",TextPosition.BottomLeft,Brushes.Yellow,gPnLFont,Brushes.Transparent,Brushes.Transparent,100);
 
 	//--Z--
 		if (UnrealizedPnL > 0) // 12/9/14
@@ -256,14 +255,14 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 		}	   
 	  
 										//6.8.14//
-		Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+minimumfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Pink,Trailing,Brushes.Transparent,Brushes.Transparent,100);
+		Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+peakfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Pink,Trailing,Brushes.Transparent,Brushes.Transparent,100);
 
 		// This turns the trail text green once current or peak profit reaches the loss-limit
 		// amount. It reuses the tag "Trailing2", so it overwrites the pink version drawn just
 		// above.
-		if (RealizedPnL+UnrealizedPnL >= pDailyMaxLoss_Amt || minimumfortheday >= pDailyMaxLoss_Amt)
+		if (RealizedPnL+UnrealizedPnL >= pDailyMaxLoss_Amt || peakfortheday >= pDailyMaxLoss_Amt)
 			{
-				Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+minimumfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Lime,Trailing,Brushes.Transparent,Brushes.Transparent,100);
+				Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+peakfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Lime,Trailing,Brushes.Transparent,Brushes.Transparent,100);
 			}
 		
 		// The two OFF checks run last on purpose. Either one disables the trail display and
@@ -289,7 +288,7 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 		if (BelviNoLorraVel_PL_BOX_SIZE.White == PL_BOX ) //wwwwwwwwww White W h i t e W h i t e W h i te W h i t e W h i t e wwwwwwwwww White W h i t e
 		{
 			Draw.TextFixed(this, "BackgroundBox", "-----------------------------------------__------\n\n\n\n\n\n\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Transparent,gPnLFont,Brushes.Black, Brushes.White,100);
-			Draw.TextFixed(this, "PnL", "      Unrealized PnL:\t\t\nToday realized PnL:",TextPosition.BottomLeft,Brushes.Black, gPnLFont = gPnLFont,Brushes.Transparent,Brushes.Transparent,100);
+			Draw.TextFixed(this, "PnL", "      Unrealized PnL:\t\t\nToday realized PnL:",TextPosition.BottomLeft,Brushes.Black, gPnLFont,Brushes.Transparent,Brushes.Transparent,100);
 		
 
 		//--Z--
@@ -380,11 +379,11 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 			}	   
 		  
 											//6.8.14//
-			Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+minimumfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Red,Trailing,Brushes.Transparent,Brushes.Transparent,100);
+			Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+peakfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.Red,Trailing,Brushes.Transparent,Brushes.Transparent,100);
 
-			if (RealizedPnL+UnrealizedPnL >= pDailyMaxLoss_Amt || minimumfortheday >= pDailyMaxLoss_Amt)
+			if (RealizedPnL+UnrealizedPnL >= pDailyMaxLoss_Amt || peakfortheday >= pDailyMaxLoss_Amt)
 				{
-					Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+minimumfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.DarkGreen,Trailing,Brushes.Transparent,Brushes.Transparent,100);
+					Draw.TextFixed(this, "Trailing2","Trail PnL:" + Math.Round( -pDailyMaxLoss_Amt+peakfortheday, 1).ToString("F") + "\n\n\n\n\n\n",TextPosition.BottomLeft,Brushes.DarkGreen,Trailing,Brushes.Transparent,Brushes.Transparent,100);
 				}
 			
 			if (Daily_LOSST == false)

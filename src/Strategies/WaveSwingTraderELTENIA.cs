@@ -74,7 +74,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		/// price.
 		/// </summary>
 		double maximumfortheday;
-		double minimumfortheday;
+		double peakfortheday;
 		/// <summary>
 		/// The text queue and the brush queue are separate collections, and nothing here ties their
 		/// lengths together.
@@ -255,7 +255,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			if (Bars.IsFirstBarOfSession)
 			{
 				priorTradesCumProfit	= SystemPerformance.AllTrades.TradesPerformance.Currency.CumProfit;
-				minimumfortheday		= 0;
+				peakfortheday		= 0;
 				dailyTargetReached		= false;
 				dailyStopHappened		= false;
 				BreakEvenTriggered		= false;
@@ -263,14 +263,14 @@ namespace NinjaTrader.NinjaScript.Strategies
 			RealizedPnL			= SystemPerformance.AllTrades.TradesPerformance.Currency.CumProfit - priorTradesCumProfit;
 			UnrealizedPnL		= Position.GetUnrealizedProfitLoss(NinjaTrader.Cbi.PerformanceUnit.Currency, Close[0]);
 			double dayPnL		= RealizedPnL + UnrealizedPnL;
-			minimumfortheday	= Math.Max(minimumfortheday, dayPnL);
+			peakfortheday	= Math.Max(peakfortheday, dayPnL);
 
 			// Daily limits: once one is reached (or the break-even PnL exit has run) the position is
 			// closed and no entry follows that day.
 			// The trailing loss limit is measured down from the day's peak, as "Trail PnL" shows.
 			if (Daily_PLPT && dayPnL >= pDailyMaxGain_Amt)
 				dailyTargetReached	= true;
-			if (Daily_LOSST && dayPnL <= (UseTrailingPnL_Loss ? minimumfortheday : 0) - pDailyMaxLoss_Amt)
+			if (Daily_LOSST && dayPnL <= (UseTrailingPnL_Loss ? peakfortheday : 0) - pDailyMaxLoss_Amt)
 				dailyStopHappened	= true;
 			EquityOkayToTrade = !dailyTargetReached && !dailyStopHappened && !BreakEvenTriggered;
 			if (!EquityOkayToTrade)
