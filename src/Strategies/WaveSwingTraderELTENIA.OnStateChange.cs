@@ -151,242 +151,242 @@ namespace NinjaTrader.NinjaScript.Strategies
 				// combination of the three enums has to be covered, because the PaintBars block
 				// below dereferences the field with no null check.
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA  && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);	
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);	
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Close)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Close, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA  && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.@Open)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Open, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA  && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.High)
-					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(High, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA  && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Low)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Low, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA  && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Median)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Median, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA  && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Typical)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Typical, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA  && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.SMA &&  SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.ATR, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.SMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.SMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.WMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.WMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VWMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VWMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TEMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TEMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.HMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.HMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.EMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.EMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.VMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.VMA, Dchannel, Arrows, PaintBars, false);
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
-					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Convert.ToInt32(Dchannel), Arrows, PaintBars, false);
+					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
 				// Both BarColorUp and BarColorDown are assigned twice with the same brush. Plot 0
 				// gets the rising colour and plot 1 the falling colour.
@@ -448,7 +448,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				}	
 				// The swing indicator is always built. It is only added to the chart for the
 				// breakout-based entry and exit rules.
-				ELTENIASwinger1 = ELTENIASwinger(Close, Convert.ToInt32(Swinger));
+				ELTENIASwinger1 = ELTENIASwinger(Close, Swinger);
 				ELTENIASwinger1.Plots[0].Brush = Brushes.Green;
 				ELTENIASwinger1.Plots[1].Brush = Brushes.Red;
 				
@@ -665,7 +665,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 
 				// This StepMA instance backs the StepMA trailing stop. It is only charted when one
 				// of the four stop types uses it.
-				ELTENIAStepMAStops1 = ELTENIAStepMAStops(Close, 10, StpVALUE, StpLEVEL, STWST_MAAverageType2.WMA, thick_value, 0, true, Convert.ToInt32(2));
+				ELTENIAStepMAStops1 = ELTENIAStepMAStops(Close, 10, StpVALUE, StpLEVEL, STWST_MAAverageType2.WMA, thick_value, 0, true, 2);
 				ELTENIAStepMAStops1.Plots[0].Brush = Brushes.Red;
 				ELTENIAStepMAStops1.Plots[1].Brush = Brushes.Transparent;
 				if( pStopLoss_Type == BelviNoLorraVel_StopLoss_Type.StepMA_Trailing_Stop
@@ -679,8 +679,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 
 				// These two fast and slow step MAs, with periods Fast and Slow, are created but
 				// never added to the chart.
-				ELTENIAStepMAStops3 = ELTENIAStepMAStops(Close, 10, Convert.ToInt32(Fast), Convert.ToInt32(2), STWST_MAAverageType2.WMA, 0.4, 0, false, Convert.ToInt32(2));
-				StepMaV73Beltazo3 = StepMaV73Beltazo(Close, 10, Convert.ToInt32(Slow), Convert.ToInt32(2), ELTENIA_MAAverageType2.WMA, 0.4, 0, false, Convert.ToInt32(2));
+				ELTENIAStepMAStops3 = ELTENIAStepMAStops(Close, 10, Fast, 2, STWST_MAAverageType2.WMA, 0.4, 0, false, 2);
+				StepMaV73Beltazo3 = StepMaV73Beltazo(Close, 10, Slow, 2, ELTENIA_MAAverageType2.WMA, 0.4, 0, false, 2);
 				ELTENIAStepMAStops3.ColorIsRising = Brushes.Cyan;
 				ELTENIAStepMAStops3.ColorIsFalling = Brushes.Cyan;
 				ELTENIAStepMAStops3.ColorNeutral = Brushes.Cyan;
@@ -690,7 +690,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			
 				// The StepMA used for entry and exit signals shares StpVALUE and StpLEVEL with the
 				// trailing-stop instance above.
-				StepMaV73Beltazo1 = StepMaV73Beltazo(Close, 10, StpVALUE, StpLEVEL, ELTENIA_MAAverageType2.WMA, thick_value, 0, true, Convert.ToInt32(2));
+				StepMaV73Beltazo1 = StepMaV73Beltazo(Close, 10, StpVALUE, StpLEVEL, ELTENIA_MAAverageType2.WMA, thick_value, 0, true, 2);
 				StepMaV73Beltazo1.Plots[0].Brush = Brushes.Yellow;
 				StepMaV73Beltazo1.Plots[1].Brush = Brushes.Transparent;
 				if( WEntry == WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.Dchannel_Plus_StpMA
@@ -782,79 +782,79 @@ namespace NinjaTrader.NinjaScript.Strategies
 				// input, the DChannel input enum is passed as Close, while the series itself is
 				// High or Low.
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.@Close)
-					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Fast,1,1);
+					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Fast,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.@Close)
-					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Slow,1,1);
+					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Slow,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.@Close)
-					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Default,1,1);
+					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Default,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.@Close)
-					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Composite,1,1);
+					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Composite,1,1);
 				
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Open)
-					DChannelTWST1 = DChannelTWST(Open, TDmamaDonchianInput.Open,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Fast,1,1);
+					DChannelTWST1 = DChannelTWST(Open, TDmamaDonchianInput.Open,Dchannel,TDmamaDonchianTrendMode.Fast,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Open)
-					DChannelTWST1 = DChannelTWST(Open, TDmamaDonchianInput.Open,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Slow,1,1);
+					DChannelTWST1 = DChannelTWST(Open, TDmamaDonchianInput.Open,Dchannel,TDmamaDonchianTrendMode.Slow,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Open)
-					DChannelTWST1 = DChannelTWST(Open, TDmamaDonchianInput.Open,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Default,1,1);
+					DChannelTWST1 = DChannelTWST(Open, TDmamaDonchianInput.Open,Dchannel,TDmamaDonchianTrendMode.Default,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Open)
-					DChannelTWST1 = DChannelTWST(Open, TDmamaDonchianInput.Open,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Composite,1,1);
+					DChannelTWST1 = DChannelTWST(Open, TDmamaDonchianInput.Open,Dchannel,TDmamaDonchianTrendMode.Composite,1,1);
 				
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.High)
-					DChannelTWST1 = DChannelTWST(High, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Fast,1,1);
+					DChannelTWST1 = DChannelTWST(High, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Fast,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.High)
-					DChannelTWST1 = DChannelTWST(High, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Slow,1,1);
+					DChannelTWST1 = DChannelTWST(High, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Slow,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.High)
-					DChannelTWST1 = DChannelTWST(High, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Default,1,1);
+					DChannelTWST1 = DChannelTWST(High, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Default,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.High)
-					DChannelTWST1 = DChannelTWST(High, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Composite,1,1);
+					DChannelTWST1 = DChannelTWST(High, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Composite,1,1);
 				
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Low)
-					DChannelTWST1 = DChannelTWST(Low, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Fast,1,1);
+					DChannelTWST1 = DChannelTWST(Low, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Fast,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Low)
-					DChannelTWST1 = DChannelTWST(Low, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Slow,1,1);
+					DChannelTWST1 = DChannelTWST(Low, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Slow,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Low)
-					DChannelTWST1 = DChannelTWST(Low, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Default,1,1);
+					DChannelTWST1 = DChannelTWST(Low, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Default,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Low)
-					DChannelTWST1 = DChannelTWST(Low, TDmamaDonchianInput.Close,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Composite,1,1);
+					DChannelTWST1 = DChannelTWST(Low, TDmamaDonchianInput.Close,Dchannel,TDmamaDonchianTrendMode.Composite,1,1);
 				
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Median)
-					DChannelTWST1 = DChannelTWST(Median, TDmamaDonchianInput.Median,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Fast,1,1);
+					DChannelTWST1 = DChannelTWST(Median, TDmamaDonchianInput.Median,Dchannel,TDmamaDonchianTrendMode.Fast,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Median)
-					DChannelTWST1 = DChannelTWST(Median, TDmamaDonchianInput.Median,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Slow,1,1);
+					DChannelTWST1 = DChannelTWST(Median, TDmamaDonchianInput.Median,Dchannel,TDmamaDonchianTrendMode.Slow,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Median)
-					DChannelTWST1 = DChannelTWST(Median, TDmamaDonchianInput.Median,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Default,1,1);
+					DChannelTWST1 = DChannelTWST(Median, TDmamaDonchianInput.Median,Dchannel,TDmamaDonchianTrendMode.Default,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Median)
-					DChannelTWST1 = DChannelTWST(Median, TDmamaDonchianInput.Median,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Composite,1,1);
+					DChannelTWST1 = DChannelTWST(Median, TDmamaDonchianInput.Median,Dchannel,TDmamaDonchianTrendMode.Composite,1,1);
 				
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Typical)
-					DChannelTWST1 = DChannelTWST(Typical, TDmamaDonchianInput.Typical,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Fast,1,1);
+					DChannelTWST1 = DChannelTWST(Typical, TDmamaDonchianInput.Typical,Dchannel,TDmamaDonchianTrendMode.Fast,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Typical)
-					DChannelTWST1 = DChannelTWST(Typical, TDmamaDonchianInput.Typical,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Slow,1,1);
+					DChannelTWST1 = DChannelTWST(Typical, TDmamaDonchianInput.Typical,Dchannel,TDmamaDonchianTrendMode.Slow,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Typical)
-					DChannelTWST1 = DChannelTWST(Typical, TDmamaDonchianInput.Typical,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Default,1,1);
+					DChannelTWST1 = DChannelTWST(Typical, TDmamaDonchianInput.Typical,Dchannel,TDmamaDonchianTrendMode.Default,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Typical)
-					DChannelTWST1 = DChannelTWST(Typical, TDmamaDonchianInput.Typical,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Composite,1,1);
+					DChannelTWST1 = DChannelTWST(Typical, TDmamaDonchianInput.Typical,Dchannel,TDmamaDonchianTrendMode.Composite,1,1);
 				
 				
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Weighted)
-					DChannelTWST1 = DChannelTWST(Weighted, TDmamaDonchianInput.Weighted,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Fast,1,1);
+					DChannelTWST1 = DChannelTWST(Weighted, TDmamaDonchianInput.Weighted,Dchannel,TDmamaDonchianTrendMode.Fast,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Weighted)
-					DChannelTWST1 = DChannelTWST(Weighted, TDmamaDonchianInput.Weighted,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Slow,1,1);
+					DChannelTWST1 = DChannelTWST(Weighted, TDmamaDonchianInput.Weighted,Dchannel,TDmamaDonchianTrendMode.Slow,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Weighted)
-					DChannelTWST1 = DChannelTWST(Weighted, TDmamaDonchianInput.Weighted,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Default,1,1);
+					DChannelTWST1 = DChannelTWST(Weighted, TDmamaDonchianInput.Weighted,Dchannel,TDmamaDonchianTrendMode.Default,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.Weighted)
-					DChannelTWST1 = DChannelTWST(Weighted, TDmamaDonchianInput.Weighted,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Composite,1,1);
+					DChannelTWST1 = DChannelTWST(Weighted, TDmamaDonchianInput.Weighted,Dchannel,TDmamaDonchianTrendMode.Composite,1,1);
 				
 				// For High_Low input the price series passed is Close, and the High_Low mode is
 				// carried only in the enum argument.
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Fast && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.High_Low)
-					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.High_Low,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Fast,1,1);
+					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.High_Low,Dchannel,TDmamaDonchianTrendMode.Fast,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Slow && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.High_Low)
-					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.High_Low,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Slow,1,1);
+					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.High_Low,Dchannel,TDmamaDonchianTrendMode.Slow,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Default && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.High_Low)
-					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.High_Low,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Default,1,1);
+					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.High_Low,Dchannel,TDmamaDonchianTrendMode.Default,1,1);
 				if( D_TrendMode_Tyoe == WvDonchianTrendMode_Tyoe.Composite && D_TrendMode_input_Tyoe == WvDonchianTrendMode_input_data_Tyoe.High_Low)
-					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.High_Low,Convert.ToInt32(Dchannel),TDmamaDonchianTrendMode.Composite,1,1);
+					DChannelTWST1 = DChannelTWST(Close, TDmamaDonchianInput.High_Low,Dchannel,TDmamaDonchianTrendMode.Composite,1,1);
 				
 				
 				
@@ -937,7 +937,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 					
 					
 					// All three WIBX periods reuse Dchannel.
-					WIBXindicator1 = WIBXindicator(Close,Convert.ToInt32(Dchannel),Convert.ToInt32(Dchannel),Convert.ToInt32(Dchannel),false);
+					WIBXindicator1 = WIBXindicator(Close,Dchannel,Dchannel,Dchannel,false);
 					WIBXindicator1.BarCondition1 = PanelColorRising_3;
 					WIBXindicator1.BarCondition2 = PanelColorRising_3;
 					WIBXindicator1.BarCondition3 = Nutral_3;

@@ -70,8 +70,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 			}
 			else if (State == State.DataLoaded)
 			{				
-				EMASlopeColor1 = WSTemaSlopCOLOR(Close, Convert.ToInt32(Ema20), true, Brushes.LimeGreen, Brushes.Red);
-				EMA1 = EMA(Close, Convert.ToInt32(Ema20));
+				EMASlopeColor1 = WSTemaSlopCOLOR(Close, Ema20, true, Brushes.LimeGreen, Brushes.Red);
+				EMA1 = EMA(Close, Ema20);
 				EMASlopeColor1.Plots[0].Brush = Brushes.Orange;
 				AddChartIndicator(EMASlopeColor1);
 			}
