@@ -28,7 +28,6 @@ using TextBox = System.Windows.Controls.TextBox;
 using NinjaTrader.NinjaScript.Strategies;
 using System.Windows.Controls;
 using System.Timers;
-using TimerProcessor = System.Timers.Timer;
 #endregion
 
 
@@ -146,7 +145,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			}
 			else if (State == State.DataLoaded)
 			{
-				// Exactly one of the if-blocks from here to line 381 matches the chosen ATR mode,
+				// Exactly one of the if-blocks from here to the PaintBars block matches the chosen ATR mode,
 				// average type and input series, and it assigns ELTENIASuperTrend1. Every
 				// combination of the three enums has to be covered, because the PaintBars block
 				// below dereferences the field with no null check.
@@ -388,15 +387,12 @@ namespace NinjaTrader.NinjaScript.Strategies
 				if (SuperTrend_Type_ATR == WvTWSTLorraVel_ATR_Type.Adaptive && SuperTrend_Type == WvTWSTLorraVel_Trend_Type.TMA && Input_Data_Type == WvSuperTrend_Type_Input_Data.Weighted)
 					ELTENIASuperTrend1= ELTENIASuperTrend(Weighted, WTWSTSuperTrendMode.Adaptive, WTWSTMovingAverageType.TMA, Dchannel, Arrows, PaintBars, false);
 				
-				// Both BarColorUp and BarColorDown are assigned twice with the same brush. Plot 0
-				// gets the rising colour and plot 1 the falling colour.
+				// Plot 0 gets the rising colour and plot 1 the falling colour.
 				if(PaintBars)
 				{
 					ELTENIASuperTrend1.BarColorUp = PanelColorRising_3;
-					ELTENIASuperTrend1.BarColorUp = PanelColorRising_3;
 					ELTENIASuperTrend1.Plots[0].Brush = PanelColorRising_3;
 					ELTENIASuperTrend1.Plots[1].Brush = PanelColorFalling_3;
-					ELTENIASuperTrend1.BarColorDown = PanelColorFalling_3;
 					ELTENIASuperTrend1.BarColorDown = PanelColorFalling_3;
 				}
 				if(Candle_Outline)
@@ -658,7 +654,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 
 				// The timer fires every 30,000 ms on a thread-pool thread, not on the strategy
 				// thread. It is stopped and unhooked in Terminated.
-				myTimer	= new TimerProcessor(30000);	
+				myTimer	= new Timer(30000);	
 				myTimer.Elapsed			+= new ElapsedEventHandler(TimerEventProcessor);
 				myTimer.Enabled			= true;
 				

@@ -40,7 +40,6 @@ using NinjaTrader.Gui.Tools;
 using NinjaTrader.Gui.NinjaScript;
 using System.Windows.Threading;
 using System.Timers;
-using DrawingBrushes = System.Drawing.Brushes;
 using System.Collections.Generic;
 using NinjaTrader.Core;
 #endregion
