@@ -219,15 +219,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 				// The source brush can be frozen or shared, so a clone takes the opacity. Freezing
 				// it afterwards lets the render thread use it. An opacity of 40 becomes 0.4.
 				donchianBrush				= donchianBrushS.Clone();
-				donchianBrush.Opacity		= (float)donchianOpacity / (double)100;
+				donchianBrush.Opacity		= donchianOpacity / 100.0;
 				donchianBrush.Freeze();
 				
 				fastTrendBrush				= fastTrendBrushS.Clone();
-				fastTrendBrush.Opacity		= (float)fastTrendOpacity / (double)100;
+				fastTrendBrush.Opacity		= fastTrendOpacity / 100.0;
 				fastTrendBrush.Freeze();
 
 				slowTrendBrush				= slowTrendBrushS.Clone();
-				slowTrendBrush.Opacity		= (float)slowTrendOpacity / (double)100;
+				slowTrendBrush.Opacity		= slowTrendOpacity / 100.0;
 				slowTrendBrush.Freeze();
 			}	
 			else if (State == State.DataLoaded)
