@@ -18,16 +18,16 @@ namespace NinjaTrader.NinjaScript.Indicators
 			System.ComponentModel.PropertyDescriptorCollection propertyDescriptorCollection = base.GetPropertiesSupported(context) ? base.GetProperties(context, value, attributes) : System.ComponentModel.TypeDescriptor.GetProperties(value, attributes);
 			// The cast assumes this converter is only attached to VWAP3; any other value type
 			// throws InvalidCastException here.
-			VWAP3 VWAP3 = (VWAP3) value;
+			VWAP3 indicator = (VWAP3) value;
 
-			WSTamaSessionTypeVWAPD _sessionType = VWAP3.SessionType;
-			WSTamaBandTypeVWAPD _bandType = VWAP3.BandType;
+			WSTamaSessionTypeVWAPD sessionType = indicator.SessionType;
+			WSTamaBandTypeVWAPD bandType = indicator.BandType;
 
 			System.ComponentModel.PropertyDescriptorCollection propertyDescriptorCollectionFiltered = new System.ComponentModel.PropertyDescriptorCollection(null);
 
 			foreach (System.ComponentModel.PropertyDescriptor propertyDescriptor in propertyDescriptorCollection)
 			{
-				if (_sessionType != WSTamaSessionTypeVWAPD.Custom_Session)
+				if (sessionType != WSTamaSessionTypeVWAPD.Custom_Session)
 				{
 					if (propertyDescriptor.Name == "CustomTZSelector" || propertyDescriptor.Name == "S_CustomSessionStart" || propertyDescriptor.Name == "S_CustomSessionEnd")
 					{
@@ -44,7 +44,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 				// With no bands, every band setting is hidden, including both multiplier sets, so
 				// the two checks below never see them.
-				if(_bandType == WSTamaBandTypeVWAPD.None)
+				if(bandType == WSTamaBandTypeVWAPD.None)
                     if (
 						propertyDescriptor.Name == "MultiplierSD1" ||
 						propertyDescriptor.Name == "MultiplierSD2" ||
@@ -71,7 +71,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 				// Reached only when bands are drawn: the standard deviation multipliers show only
 				// for that band type.
-				if (_bandType != WSTamaBandTypeVWAPD.Standard_Deviation)
+				if (bandType != WSTamaBandTypeVWAPD.Standard_Deviation)
 					if(
 						propertyDescriptor.Name == "MultiplierSD1" ||
 						propertyDescriptor.Name == "MultiplierSD2" ||
@@ -87,7 +87,7 @@ namespace NinjaTrader.NinjaScript.Indicators
 
 				// Likewise, the quarter range multipliers show only for the quarter range band
 				// type.
-				if (_bandType != WSTamaBandTypeVWAPD.Quarter_Range)
+				if (bandType != WSTamaBandTypeVWAPD.Quarter_Range)
 					if (
 						propertyDescriptor.Name == "MultiplierQR1" ||
 						propertyDescriptor.Name == "MultiplierQR2" ||

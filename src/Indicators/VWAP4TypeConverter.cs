@@ -22,13 +22,13 @@ namespace NinjaTrader.NinjaScript.Indicators
             // Falls back to plain TypeDescriptor lookup when the base converter reports no
             // property support.
             var propertyCollection =base.GetPropertiesSupported(context) ?base.GetProperties(context, value, attributes) :TypeDescriptor.GetProperties(value, attributes);
-            VWAP4 t = (VWAP4)value;
-            WSTamaSessionTypeVWAPD sType = t.SessionType;
-            WSTamaBandTypeVWAPD bType = t.BandType;
+            VWAP4 indicator = (VWAP4)value;
+            WSTamaSessionTypeVWAPD sessionType = indicator.SessionType;
+            WSTamaBandTypeVWAPD bandType = indicator.BandType;
             PropertyDescriptorCollection pdc = new PropertyDescriptorCollection(null);
             foreach (PropertyDescriptor pd in propertyCollection)
              {
-                 if (sType == WSTamaSessionTypeVWAPD.Dayily)
+                 if (sessionType == WSTamaSessionTypeVWAPD.Dayily)
                    if (pd.Name == "CustomTZSelector" || pd.Name == "S_CustomSessionStart" || pd.Name == "S_CustomSessionEnd")
                    {
                        // Hidden entries are still added, wrapped with Browsable(false), instead of
@@ -38,7 +38,7 @@ namespace NinjaTrader.NinjaScript.Indicators
                    }
                 // With no bands, every multiplier, band brush, style, width and opacity setting is
                 // hidden; the checks below only matter when a band type is chosen.
-                if (bType == WSTamaBandTypeVWAPD.None)
+                if (bandType == WSTamaBandTypeVWAPD.None)
                     if (pd.Name == "MultiplierSD1" || pd.Name == "MultiplierSD2" || pd.Name == "MultiplierSD3" || pd.Name == "MultiplierQR1" || pd.Name == "MultiplierQR2" || pd.Name == "MultiplierQR3" || pd.Name == "InnerBandBrush" || pd.Name == "MiddleBandBrush" || pd.Name == "OuterBandBrush" || pd.Name == "Plot1Style" || pd.Name == "Dash1Style" || pd.Name == "Plot1Width" || pd.Name == "InnerAreaOpacity" || pd.Name == "MiddleAreaOpacity" || pd.Name == "OuterAreaOpacity")
                     {
                         pdc.Add(new PropertyDescriptorExtended(pd, o => value, null, new Attribute[] { new BrowsableAttribute(false) }));
@@ -46,13 +46,13 @@ namespace NinjaTrader.NinjaScript.Indicators
                     }
                 // Only the multipliers of the band type not in use are hidden, so switching type
                 // swaps the SD and QR sets.
-                if (bType != WSTamaBandTypeVWAPD.StdDevBands)
+                if (bandType != WSTamaBandTypeVWAPD.StdDevBands)
                     if (pd.Name == "MultiplierSD1" || pd.Name == "MultiplierSD2" || pd.Name == "MultiplierSD3")
                     {
                         pdc.Add(new PropertyDescriptorExtended(pd, o => value, null, new Attribute[] { new BrowsableAttribute(false) }));
                         continue;
                     }
-                if (bType != WSTamaBandTypeVWAPD.Quarter_Range)
+                if (bandType != WSTamaBandTypeVWAPD.Quarter_Range)
                     if (pd.Name == "MultiplierQR1" || pd.Name == "MultiplierQR2" || pd.Name == "MultiplierQR3")
                     {
                         pdc.Add(new PropertyDescriptorExtended(pd, o => value, null, new Attribute[] { new BrowsableAttribute(false) }));

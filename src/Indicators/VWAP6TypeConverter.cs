@@ -20,15 +20,15 @@ namespace NinjaTrader.NinjaScript.Indicators
 		{
 			// Falls back to TypeDescriptor when the base converter reports no property support.
 			PropertyDescriptorCollection propertyDescriptorCollection = base.GetPropertiesSupported(context) ? base.GetProperties(context, value, attributes) : TypeDescriptor.GetProperties(value, attributes);
-			VWAP6 vWAP = (VWAP6)value;
-			WSTamaSessionTypeVWAPD sessionType = vWAP.SessionType;
-			WSTamaBandTypeVWAPD bandType = vWAP.BandType;
-			PropertyDescriptorCollection propertyDescriptorCollection2 = new PropertyDescriptorCollection(null);
+			VWAP6 indicator = (VWAP6)value;
+			WSTamaSessionTypeVWAPD sessionType = indicator.SessionType;
+			WSTamaBandTypeVWAPD bandType = indicator.BandType;
+			PropertyDescriptorCollection filteredProperties = new PropertyDescriptorCollection(null);
 			foreach (PropertyDescriptor item in propertyDescriptorCollection)
 			{
-				// Custom time zone and session times stay visible only when SessionType is not the
-				// enum's zero value.
-				if (sessionType != 0 || !(item.Name == "CustomTZSelector" || item.Name == "S_CustomSessionStart" || item.Name == "S_CustomSessionEnd"))
+				// Custom time zone and session times stay visible only when SessionType is not
+				// Full_Session.
+				if (sessionType != WSTamaSessionTypeVWAPD.Full_Session || !(item.Name == "CustomTZSelector" || item.Name == "S_CustomSessionStart" || item.Name == "S_CustomSessionEnd"))
 				{
 					if (bandType != WSTamaBandTypeVWAPD.None || !(item.Name == "MultiplierSD1" || item.Name == "MultiplierSD2" || item.Name == "MultiplierSD3" || item.Name == "MultiplierQR1" || item.Name == "MultiplierQR2" || item.Name == "MultiplierQR3" || item.Name == "InnerBandBrush" || item.Name == "MiddleBandBrush" || item.Name == "OuterBandBrush" || item.Name == "Plot1Style" || item.Name == "Dash1Style" || item.Name == "Plot1Width" || item.Name == "InnerAreaOpacity" || item.Name == "MiddleAreaOpacity" || item.Name == "OuterAreaOpacity"))
 					{
@@ -36,18 +36,18 @@ namespace NinjaTrader.NinjaScript.Indicators
 						// multipliers only for Quarter_Range. With band type None, the check above
 						// already hides all band settings.
 						if (bandType != WSTamaBandTypeVWAPD.Sigma_Deviation && (item.Name == "MultiplierSD1" || item.Name == "MultiplierSD2" || item.Name == "MultiplierSD3"))
-						{	propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => value, null, new Attribute[] { new BrowsableAttribute(false) })); }
+						{	filteredProperties.Add(new PropertyDescriptorExtended(item, (object o) => value, null, new Attribute[] { new BrowsableAttribute(false) })); }
 						else if (bandType != WSTamaBandTypeVWAPD.Quarter_Range && (item.Name == "MultiplierQR1" || item.Name == "MultiplierQR2" || item.Name == "MultiplierQR3"))
-						{	propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => value, null, new Attribute[] { new BrowsableAttribute(false) })); }
-						else { propertyDescriptorCollection2.Add(item); }
+						{	filteredProperties.Add(new PropertyDescriptorExtended(item, (object o) => value, null, new Attribute[] { new BrowsableAttribute(false) })); }
+						else { filteredProperties.Add(item); }
 						continue;
 					}
 				}
 				// Hidden settings are wrapped as non-browsable rather than dropped, so every
 				// property still appears in the returned collection.
-				propertyDescriptorCollection2.Add(new PropertyDescriptorExtended(item, (object o) => value, null, new Attribute[] { new BrowsableAttribute(false) }));
+				filteredProperties.Add(new PropertyDescriptorExtended(item, (object o) => value, null, new Attribute[] { new BrowsableAttribute(false) }));
 			}
-			return propertyDescriptorCollection2;
+			return filteredProperties;
 		}
 	}
 
