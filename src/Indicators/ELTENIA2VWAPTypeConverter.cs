@@ -41,10 +41,10 @@ namespace NinjaTrader.NinjaScript.Indicators
 			
 			// Cast throws if value is not an ELTENIA2VWAP; the converter must only be attached to
 			// that indicator.
-			ELTENIA2VWAP iIndicator = (ELTENIA2VWAP)value;
+			ELTENIA2VWAP indicator = (ELTENIA2VWAP)value;
 
-			WSTamaSessionTypeVWAPD sessionType = iIndicator.SessionType;
-			WSTamaBandTypeVWAPD bandType = iIndicator.BandType;
+			WSTamaSessionTypeVWAPD sessionType = indicator.SessionType;
+			WSTamaBandTypeVWAPD bandType = indicator.BandType;
     
 			// Hidden properties are re-added with Browsable(false) rather than dropped, so they
 			// stay in the collection and are only hidden in the grid.

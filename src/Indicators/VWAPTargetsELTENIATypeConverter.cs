@@ -33,27 +33,27 @@ namespace NinjaTrader.NinjaScript.Indicators
 		    PropertyDescriptorCollection propertyDescriptorCollection = base.GetPropertiesSupported(context) ?
 			    base.GetProperties(context, value, attributes) : TypeDescriptor.GetProperties(value, attributes);
 
-		    VWAPTargetsELTENIA k    = (VWAPTargetsELTENIA) value;
-			WSTamaSessionTypeVWAPD t  = k.SessionType;
-			WSTamaBandTypeVWAPD    bt = k.BandType;
+		    VWAPTargetsELTENIA indicator = (VWAPTargetsELTENIA) value;
+			WSTamaSessionTypeVWAPD sessionType = indicator.SessionType;
+			WSTamaBandTypeVWAPD    bandType = indicator.BandType;
 
-		    PropertyDescriptorCollection modifPropDescCollection = new PropertyDescriptorCollection(null);
+		    PropertyDescriptorCollection filteredProperties = new PropertyDescriptorCollection(null);
 
 		    foreach (PropertyDescriptor descriptor in propertyDescriptorCollection)
 		    {
-			    if (t == WSTamaSessionTypeVWAPD.Full_Session &&
+			    if (sessionType == WSTamaSessionTypeVWAPD.Full_Session &&
 			        (descriptor.Name == "CustomTZSelector" ||
 			         descriptor.Name == "S_CustomSessionStart" ||
 			         descriptor.Name == "S_CustomSessionEnd"))
 			    {
 				    // Hidden properties are wrapped with Browsable(false) instead of being
 				    // dropped, so they stay in the collection and keep their values.
-				    modifPropDescCollection.Add(new PropertyDescriptorExtended(descriptor,
+				    filteredProperties.Add(new PropertyDescriptorExtended(descriptor,
 					    o => value,
 					    null,
 					    new BrowsableAttribute(false)));
 			    }
-			   else if (bt == WSTamaBandTypeVWAPD.None && 
+			   else if (bandType == WSTamaBandTypeVWAPD.None && 
 			            (descriptor.Name == "MultiplierSD1" || 
 			             descriptor.Name == "MultiplierSD2" || 
 			             descriptor.Name == "MultiplierSD3" ||
@@ -75,38 +75,38 @@ namespace NinjaTrader.NinjaScript.Indicators
 			             descriptor.Name == "OuterAreaOpacity"
 			            ))
 			    {
-				    modifPropDescCollection.Add(new PropertyDescriptorExtended(descriptor,
+				    filteredProperties.Add(new PropertyDescriptorExtended(descriptor,
 					    o => value,
 					    null,
 					    new BrowsableAttribute(false)));
 			    }
-			    else if (bt != WSTamaBandTypeVWAPD.StandardDeviation && 
+			    else if (bandType != WSTamaBandTypeVWAPD.StandardDeviation && 
 			             (descriptor.Name == "MultiplierSD1" || 
 			              descriptor.Name == "MultiplierSD2" || 
 			              descriptor.Name == "MultiplierSD3"))
 			    {
-				    modifPropDescCollection.Add(new PropertyDescriptorExtended(descriptor, 
+				    filteredProperties.Add(new PropertyDescriptorExtended(descriptor, 
 					    o => value, 
 					    null,
 					    new BrowsableAttribute(false)));
 			    }
-			    else if (bt != WSTamaBandTypeVWAPD.Quarter_Range && 
+			    else if (bandType != WSTamaBandTypeVWAPD.Quarter_Range && 
 			             (descriptor.Name == "MultiplierQR1" || 
 			              descriptor.Name == "MultiplierQR2" || 
 			              descriptor.Name == "MultiplierQR3"))
 			    {
-				    modifPropDescCollection.Add(new PropertyDescriptorExtended(descriptor,
+				    filteredProperties.Add(new PropertyDescriptorExtended(descriptor,
 					    o => value, 
 					    null,
 					    new BrowsableAttribute(false)));
 			    }
 			    else
 			    {
-				    modifPropDescCollection.Add(descriptor);
+				    filteredProperties.Add(descriptor);
 			    }
             }
 
-		    return modifPropDescCollection;
+		    return filteredProperties;
 	    }
     }
 }
