@@ -405,17 +405,17 @@ namespace NinjaTrader.NinjaScript.Indicators
    		
 		protected void GetPrecision()
 		{
-			string s = Close[0].ToString(); 
-			int a = 0;
-			int b = 0;
+			string stringprice = Close[0].ToString(); 
+			int pos = 0;
+			int len = 0;
 			
-			b = Math.Max(0, s.Length);
+			len = Math.Max(0, stringprice.Length);
 			
 			// Counts digits after the first "." in the culture-formatted close; "1.2345" gives 4.
 			// precision only grows, so the widest price seen wins.
-			a = s.IndexOf(@"."); 
-			if( a != -1 )
-			{precision = Math.Max(precision, ((b - a) - 1)); }
+			pos = stringprice.IndexOf(@"."); 
+			if( pos != -1 )
+			{precision = Math.Max(precision, ((len - pos) - 1)); }
 	   		
 			// precisionstring is one character longer than precision. zerostring holds ten zeros,
 			// so this needs precision of 9 or less.
