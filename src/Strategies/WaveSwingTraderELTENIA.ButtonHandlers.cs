@@ -175,13 +175,13 @@ namespace NinjaTrader.NinjaScript.Strategies
 				btnTS.Background = System.Windows.Media.Brushes.Lime;
 				btnTS.Foreground = System.Windows.Media.Brushes.Black;
 				btnTS.BorderBrush = System.Windows.Media.Brushes.White;
-				stopTSdrawing = true;
+				extraProfitOn = true;
 				}
 	    	else
 			{
 				btnTS.Content = "Extra Profit-Off";
 				// Turning the mode off removes every drawing with these tags, T&S0 to T&S16 plus
-				// the three extra tags, before stopTSdrawing is cleared.
+				// the three extra tags, before extraProfitOn is cleared.
 				RemoveDrawObject("T&S0");
 				RemoveDrawObject("T&S1");
 				RemoveDrawObject("T&S2");
@@ -205,7 +205,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				btnTS.Background = System.Windows.Media.Brushes.Yellow;
 				btnTS.Foreground = System.Windows.Media.Brushes.Black;
 				btnTS.BorderBrush = System.Windows.Media.Brushes.White;
-				stopTSdrawing = false;
+				extraProfitOn = false;
 				}
 			}
 		}

@@ -103,14 +103,14 @@ namespace NinjaTrader.NinjaScript.Strategies
 			{
 				btnExitTrades.Visibility = System.Windows.Visibility.Hidden;
 			}
-			// Toggle visibility for closeButton button
-			if (closeButton.Visibility == System.Windows.Visibility.Hidden)
+			// Toggle visibility for autoButton button
+			if (autoButton.Visibility == System.Windows.Visibility.Hidden)
 			{
-				closeButton.Visibility = System.Windows.Visibility.Visible;
+				autoButton.Visibility = System.Windows.Visibility.Visible;
 			}
 			else
 			{
-				closeButton.Visibility = System.Windows.Visibility.Hidden;
+				autoButton.Visibility = System.Windows.Visibility.Hidden;
 			}
 			// Toggle visibility for ReversTrade button
 			if (ReversTrade.Visibility == System.Windows.Visibility.Hidden)

@@ -122,12 +122,12 @@ namespace NinjaTrader.NinjaScript.Strategies
 			// the button shows, not from a stale value.
 			if (Auto_Switch)
 			{
-		     closeButtonClicked = true;	
+		     autoButtonClicked = true;	
 			}
 
 			if (Auto_Switch == false)
 			{
-		     closeButtonClicked = false;	
+		     autoButtonClicked = false;	
 			}
 			
 			if (Long_Switch)
@@ -156,7 +156,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			// one instance exists and its label and colours match the flag set above.
 			if (Auto_Switch == false)
 			{
-			closeButton = new Button
+			autoButton = new Button
 			{
 				Name = "CloseButton",
 				Content = "Auto-Off",
@@ -174,7 +174,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			
 			if (Auto_Switch)
 			{
-			closeButton = new Button
+			autoButton = new Button
 			{
 				Name = "CloseButton",
 				Content = "Auto-On",
@@ -522,16 +522,16 @@ namespace NinjaTrader.NinjaScript.Strategies
 			
 
 			
-			// stopTSdrawing mirrors extra_PnL so the Extra Profit button's first click starts from
+			// extraProfitOn mirrors extra_PnL so the Extra Profit button's first click starts from
 			// the shown state.
 			if (extra_PnL)
 			{
-		     stopTSdrawing = true;	
+		     extraProfitOn = true;	
 			}
 
 			if(extra_PnL == false)
 			{
-		     stopTSdrawing = false;	
+		     extraProfitOn = false;	
 			}
 			
 			if (extra_PnL)
@@ -764,9 +764,9 @@ namespace NinjaTrader.NinjaScript.Strategies
 				HorizontalAlignment = System.Windows.HorizontalAlignment.Center
 			};
 			
-			// closeButton, btnBUYTrades, btnSELLTrades, btnEntries and Indi_Exit all share
+			// autoButton, btnBUYTrades, btnSELLTrades, btnEntries and Indi_Exit all share
 			// OnButtonClick, which must tell them apart by sender.
-			closeButton.Click += OnButtonClick;
+			autoButton.Click += OnButtonClick;
 			btnExitTrades.Click += btnExitTradesClick;
 			btnBUYTrades.Click += OnButtonClick;
 			btnSELLTrades.Click += OnButtonClick;
@@ -793,7 +793,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			
 				// Assigning the buttons to specific rows in the Grid for vertical stacking
 			Grid.SetRow(Remove_Buttons, 0);
-			Grid.SetRow(closeButton, 1);
+			Grid.SetRow(autoButton, 1);
 			Grid.SetRow(btnBUYTrades, 2);
 			Grid.SetRow(btnSELLTrades, 3);
 			Grid.SetRow(Indi_Exit, 4);
@@ -811,7 +811,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			// Add the controls to the grid
 			myGrid.Children.Add(Indi_Exit);
 			myGrid.Children.Add(Scaling);
-			myGrid.Children.Add(closeButton);
+			myGrid.Children.Add(autoButton);
 			myGrid.Children.Add(btnExitTrades);
 			myGrid.Children.Add(btnBUYTrades);
 			myGrid.Children.Add(btnSELLTrades);

@@ -44,7 +44,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			// Example: cumulative profit 1250 with a baseline of 1000 shows 250.
 			RealizedPnL = SystemPerformance.AllTrades.TradesPerformance.Currency.CumProfit - priorTradesCumProfit;
 			
-			if (extra_PnL && stopTSdrawing)
+			if (extra_PnL && extraProfitOn)
 				{
 					Draw.TextFixed(this, "tag133", "Extra Profit", 
 					TextPosition.BottomRight,
@@ -416,7 +416,7 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 			 Draw.TextFixed(this, "DlyMaxlHalt", " Daily Loss Hit - " + Math.Round( RealizedPnL, 2).ToString("C"), TextPosition.Center,Brushes.Red, new SimpleFont("Arial", POP_UP_BOX),Brushes.Red,Brushes.White, 100);
 		}		
 		//————————————————Extra Profit Notice/\ —//—//—/\
-			if (extra_PnL && stopTSdrawing)
+			if (extra_PnL && extraProfitOn)
 			{
 				Draw.TextFixed(this, "tag133", "Extra Profit", 
 				TextPosition.BottomRight,
@@ -424,7 +424,7 @@ if (WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.VWAP_Alone == WEntry || WEx
 				new SimpleFont("Arial", 15), Brushes.Lime, Brushes.Black, 50);
 			}		
 		//————————————————Extra Profit Notice/\ —//—//—/\	
-			if (stopTSdrawing == false)
+			if (extraProfitOn == false)
 				{
 					RemoveDrawObject("tag133"); // For removing
 				}	

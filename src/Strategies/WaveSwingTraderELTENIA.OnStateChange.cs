@@ -1922,7 +1922,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				// backtest or optimisation, there is no control panel: the switches are their settings.
 				if (ChartControl == null)
 				{
-					closeButtonClicked		= Auto_Switch;
+					autoButtonClicked		= Auto_Switch;
 					btnBUYTradesClicked		= Long_Switch;
 					btnSELLTradesClicked	= Short_Switch;
 					Indi_ExitClicked		= Ind_Exit_Switch;
@@ -1985,15 +1985,15 @@ namespace NinjaTrader.NinjaScript.Strategies
 				// Each button's colour and label and the matching *Clicked flag are both
 				// initialised from the same property, so the display and the state start out in
 				// sync.
-				if (Auto_Switch == true ) {closeButtonClicked = true;}
-				if (Auto_Switch == false  ) {closeButtonClicked = false;}
+				if (Auto_Switch == true ) {autoButtonClicked = true;}
+				if (Auto_Switch == false  ) {autoButtonClicked = false;}
 				if (Long_Switch == true ) {btnBUYTradesClicked = true;}
 				if (Long_Switch == false  ) {btnBUYTradesClicked = false;}
 				if (Short_Switch == true ) {btnSELLTradesClicked = true;}
 				if (Short_Switch == false  ) {btnSELLTradesClicked = false;}
-				if (Auto_Switch == false ) {closeButton			= new System.Windows.Controls.Button
+				if (Auto_Switch == false ) {autoButton			= new System.Windows.Controls.Button
 				{Name = "CloseButton",		Content = "Auto-Off",			Background = Brushes.Black,		  Foreground = Brushes.White, FontSize = 15, Height = 27, MinWidth = 82, MaxWidth = 1000, HorizontalAlignment = HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new Thickness(1,1,1,1)	};}
-				if (Auto_Switch == true ) {closeButton			= new System.Windows.Controls.Button
+				if (Auto_Switch == true ) {autoButton			= new System.Windows.Controls.Button
 				{Name = "CloseButton",		Content = "Auto-On",			Background = Brushes.Lime,		  Foreground = Brushes.Black, FontSize = 15, Height = 27, MinWidth = 82, MaxWidth = 1000, HorizontalAlignment = HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new Thickness(1,1,1,1)	};}
 				if (Long_Switch == false ) {btnBUYTrades			= new System.Windows.Controls.Button
 				{Name = "btnBUYTrades",		Content = "Long/Off",			Background = Brushes.Black,		  Foreground = Brushes.Lime, FontSize = 15, Height = 27, MinWidth = 82, MaxWidth = 1000, HorizontalAlignment = HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new Thickness(1,1,1,1)	};}
@@ -2060,10 +2060,10 @@ namespace NinjaTrader.NinjaScript.Strategies
 				myQuantityUpDown3.ValueChanged		+= myQuantityUpDownValueChanged;
 				myQuantityUpDown4.ValueChanged		+= myQuantityUpDownValueChanged;
 				
-				// stopTSdrawing follows extra_PnL, the same way the Clicked flags follow their
+				// extraProfitOn follows extra_PnL, the same way the Clicked flags follow their
 				// switches.
-				if (extra_PnL == true ) {stopTSdrawing = true;}
-				if (extra_PnL == false) {stopTSdrawing = false;}
+				if (extra_PnL == true ) {extraProfitOn = true;}
+				if (extra_PnL == false) {extraProfitOn = false;}
 				if (extra_PnL == true	)   {btnTS = new System.Windows.Controls.Button
 				{Name = "btnTS",			Content = "Extra Profit-On",	Background = Brushes.Lime,		  Foreground = Brushes.Black, FontSize = 22, Height = 20, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new Thickness(1,1,1,1)	};}
 				if (extra_PnL == false	) {btnTS = new System.Windows.Controls.Button
@@ -2108,7 +2108,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				{Name = "btnEntries",		Content = "Entries=" + Entries,		    Background = Brushes.Black,		  Foreground = Brushes.Lime, FontSize = 22, Height = 20, MinWidth = 80, MaxWidth = 1000, HorizontalAlignment = HorizontalAlignment.Center, BorderBrush = Brushes.Cyan, BorderThickness = new Thickness(1,1,1,1)	};
 							
 				
-				closeButton.Click				+= OnButtonClick;
+				autoButton.Click				+= OnButtonClick;
 				btnExitTrades.Click				+= btnExitTradesClick;
 				btnBUYTrades.Click				+= OnButtonClick;
 				btnSELLTrades.Click				+= OnButtonClick;
@@ -2136,7 +2136,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				// The row indices must stay 0 to 14 to match the 15 RowDefinitions added above. An
 				// index past 14 clamps to the last row and overlaps that button.
 				Grid.SetRow(Remove_Buttons, 0);
-				Grid.SetRow(closeButton, 1);
+				Grid.SetRow(autoButton, 1);
 				Grid.SetRow(btnBUYTrades, 2);
 				Grid.SetRow(btnSELLTrades, 3);
 				Grid.SetRow(Indi_Exit, 4);
@@ -2152,7 +2152,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 				Grid.SetRow(btnExitTrades, 14);
 				myGrid.Children.Add(Indi_Exit);
 				myGrid.Children.Add(Scaling);
-				myGrid.Children.Add(closeButton);
+				myGrid.Children.Add(autoButton);
 				myGrid.Children.Add(btnExitTrades);
 				myGrid.Children.Add(btnBUYTrades);
 				myGrid.Children.Add(btnSELLTrades);
@@ -2228,12 +2228,12 @@ namespace NinjaTrader.NinjaScript.Strategies
 			}
 			
 			
-			if (closeButton != null)
+			if (autoButton != null)
 			{
 				
-				myGrid.Children.Remove(closeButton);
-				closeButton.Click		-= OnButtonClick;
-				closeButton				= null;
+				myGrid.Children.Remove(autoButton);
+				autoButton.Click		-= OnButtonClick;
+				autoButton				= null;
 				
 			}
 			

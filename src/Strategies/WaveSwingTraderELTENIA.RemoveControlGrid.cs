@@ -50,13 +50,13 @@ namespace NinjaTrader.NinjaScript.Strategies
 					btnExitTrades = null;
 				}
 
-				if (closeButton != null)
+				if (autoButton != null)
 				{
-					// closeButton and Indi_Exit share OnButtonClick, so each removal detaches only
+					// autoButton and Indi_Exit share OnButtonClick, so each removal detaches only
 					// its own subscription.
-					myGrid.Children.Remove(closeButton);
-					closeButton.Click -= new RoutedEventHandler(OnButtonClick);
-					closeButton = null;
+					myGrid.Children.Remove(autoButton);
+					autoButton.Click -= new RoutedEventHandler(OnButtonClick);
+					autoButton = null;
 				}
 				
 				if (Scaling != null)

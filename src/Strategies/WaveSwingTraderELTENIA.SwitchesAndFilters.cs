@@ -24,27 +24,27 @@ namespace NinjaTrader.NinjaScript.Strategies
 			// The branches form one else-if chain, so a click flips a button only once. Setting
 			// the caption to "Auto-On" here does not let the next branch switch it straight back
 			// during the same click.
-			if (senderButton == closeButton && senderButton.Name == "CloseButton" && (string)senderButton.Content == "Auto-Off")
+			if (senderButton == autoButton && senderButton.Name == "CloseButton" && (string)senderButton.Content == "Auto-Off")
 			{
 				senderButton.Content = "Auto-On";
-				closeButton.Background = Brushes.Lime;
-				closeButton.Foreground = Brushes.Black;
-				closeButton.BorderBrush = Brushes.Cyan;
+				autoButton.Background = Brushes.Lime;
+				autoButton.Foreground = Brushes.Black;
+				autoButton.BorderBrush = Brushes.Cyan;
 				senderButton.Name = "CloseButton";
 				// This flag records the auto trading state the user chose. The caption and colours
 				// are only its display, and they must change together with the flag so the next
 				// click reads the right caption.
-				closeButtonClicked = true;
+				autoButtonClicked = true;
 			}
 			
-			else if (senderButton == closeButton && senderButton.Name == "CloseButton" && (string)senderButton.Content == "Auto-On")
+			else if (senderButton == autoButton && senderButton.Name == "CloseButton" && (string)senderButton.Content == "Auto-On")
 			{
 				senderButton.Content = "Auto-Off";
-				closeButton.Background = Brushes.Black;
-				closeButton.Foreground = Brushes.White;
-				closeButton.BorderBrush = Brushes.Cyan;
+				autoButton.Background = Brushes.Black;
+				autoButton.Foreground = Brushes.White;
+				autoButton.BorderBrush = Brushes.Cyan;
 				senderButton.Name = "CloseButton";
-				closeButtonClicked = false;
+				autoButtonClicked = false;
 			}
 			
 			    else if (senderButton == Indi_Exit && senderButton.Name == "Indi_Exit" && (string)senderButton.Content == "Indi_Exit/On")

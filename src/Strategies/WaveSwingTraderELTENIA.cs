@@ -57,7 +57,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		/// longs and shorts until something clears them.
 		/// </summary>
 		private bool ShortsEnabled = true;
-		private bool stopTSdrawing = true;
+		private bool extraProfitOn = true;
 		private bool Daily_PLPT = true;
 		private bool Daily_LOSST = true;
 		private bool Manually_trades_on = true;
@@ -144,7 +144,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		private bool btnSELLTradesClicked;
 		private bool Remove_ButtonsClicked = true;
 		private bool Indi_ExitClicked;
-		private bool closeButtonClicked;
+		private bool autoButtonClicked;
 		private bool ScalingClicked;
 		
 		private NinjaTrader.NinjaScript.Indicators.ELTENIAOpenRange ELTENIAOpenRange1;
@@ -153,7 +153,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		private System.Windows.Controls.Button BEvenStop;
 		private System.Windows.Controls.Button ReversTrade;
 		private System.Windows.Controls.Button btnStrategySettings;
-		private System.Windows.Controls.Button closeButton;
+		private System.Windows.Controls.Button autoButton;
 		private System.Windows.Controls.Button btnEntries;
 		private System.Windows.Controls.Button Scaling;
 		private System.Windows.Controls.Button Close_1;
@@ -285,7 +285,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			// evaluated only records the rule's direction.
 			int entryDirection	= RuleDirection(WEntry.ToString());
 			bool turned			= entryDirection != lastEntryDirection && CurrentBar > BarsRequiredToTrade;
-			bool ready			= EquityOkayToTrade && closeButtonClicked && (!TIME_ON_OFFT || IsValidTradeTime());
+			bool ready			= EquityOkayToTrade && autoButtonClicked && (!TIME_ON_OFFT || IsValidTradeTime());
 			bool longsOn		= Backtesting ? Longs : btnBUYTradesClicked;
 			bool shortsOn		= Backtesting ? Shorts : btnSELLTradesClicked;
 			if (held == 0 && ready && turned && (entryDirection > 0 && longsOn || entryDirection < 0 && shortsOn))
