@@ -66,39 +66,22 @@ namespace NinjaTrader.NinjaScript.Strategies
 				
 			}
 			
-			// Define the rows
-			var row0 = new RowDefinition();
-			var row1 = new RowDefinition();
-			var row2 = new RowDefinition();
-			var row3 = new RowDefinition();			
-			var row4 = new RowDefinition();
-			var row5 = new RowDefinition();
-			var row6 = new RowDefinition();
-			var row7 = new RowDefinition();
-			var row8 = new RowDefinition();
-			var row9 = new RowDefinition();
-			var row10 = new RowDefinition();
-			var row11 = new RowDefinition();
-			var row12 = new RowDefinition();
-			var row13 = new RowDefinition();
-			var row14 = new RowDefinition();
-			
 			// Add rows to the grid
-			myGrid.RowDefinitions.Add(row0);
-			myGrid.RowDefinitions.Add(row1);
-			myGrid.RowDefinitions.Add(row2);
-			myGrid.RowDefinitions.Add(row3); 
-			myGrid.RowDefinitions.Add(row4); 
-			myGrid.RowDefinitions.Add(row5); 
-			myGrid.RowDefinitions.Add(row6);
-			myGrid.RowDefinitions.Add(row7);
-			myGrid.RowDefinitions.Add(row8);
-			myGrid.RowDefinitions.Add(row9);
-			myGrid.RowDefinitions.Add(row10);
-			myGrid.RowDefinitions.Add(row11);
-			myGrid.RowDefinitions.Add(row12);
-			myGrid.RowDefinitions.Add(row13);
-			myGrid.RowDefinitions.Add(row14);
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition()); 
+			myGrid.RowDefinitions.Add(new RowDefinition()); 
+			myGrid.RowDefinitions.Add(new RowDefinition()); 
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
+			myGrid.RowDefinitions.Add(new RowDefinition());
 
 			
 			// Create the controls

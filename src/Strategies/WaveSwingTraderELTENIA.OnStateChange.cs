@@ -1963,21 +1963,21 @@ namespace NinjaTrader.NinjaScript.Strategies
 					};}
 					
 				
-				RowDefinition row0 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row0);
-				RowDefinition row1 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row1);
-				RowDefinition row2 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row2);
-				RowDefinition row3 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row3);
-				RowDefinition row4 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row4);
-				RowDefinition row5 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row5);
-				RowDefinition row6 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row6);
-				RowDefinition row7 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row7);
-				RowDefinition row8 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row8);
-				RowDefinition row9 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row9);
-				RowDefinition row10 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row10);
-				RowDefinition row11 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row11);
-				RowDefinition row12 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row12);
-				RowDefinition row13 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row13);
-				RowDefinition row14 = new RowDefinition	()		; myGrid.RowDefinitions.Add(row14);
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
+				myGrid.RowDefinitions.Add(new RowDefinition());
 				
 				
 				Remove_Buttons				= new System.Windows.Controls.Button
