@@ -661,7 +661,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 
 				// This StepMA instance backs the StepMA trailing stop. It is only charted when one
 				// of the four stop types uses it.
-				ELTENIAStepMAStops1 = ELTENIAStepMAStops(Close, 10, StpVALUE, StpLEVEL, STWST_MAAverageType2.WMA, thick_value, 0, true, 2);
+				ELTENIAStepMAStops1 = ELTENIAStepMAStops(Close, 10, StpVALUE, StpLEVEL, STWST_MAAverageType2.WMA, stepMAKv, 0, true, 2);
 				ELTENIAStepMAStops1.Plots[0].Brush = Brushes.Red;
 				ELTENIAStepMAStops1.Plots[1].Brush = Brushes.Transparent;
 				if( pStopLoss_Type == BelviNoLorraVel_StopLoss_Type.StepMA_Trailing_Stop
@@ -675,8 +675,8 @@ namespace NinjaTrader.NinjaScript.Strategies
 
 				// These two fast and slow step MAs, with periods Fast and Slow, are created but
 				// never added to the chart.
-				ELTENIAStepMAStops3 = ELTENIAStepMAStops(Close, 10, Fast, 2, STWST_MAAverageType2.WMA, 0.4, 0, false, 2);
-				StepMaV73Beltazo3 = StepMaV73Beltazo(Close, 10, Slow, 2, ELTENIA_MAAverageType2.WMA, 0.4, 0, false, 2);
+				ELTENIAStepMAStops3 = ELTENIAStepMAStops(Close, 10, Fast, 2, STWST_MAAverageType2.WMA, stepMAKv, 0, false, 2);
+				StepMaV73Beltazo3 = StepMaV73Beltazo(Close, 10, Slow, 2, ELTENIA_MAAverageType2.WMA, stepMAKv, 0, false, 2);
 				ELTENIAStepMAStops3.ColorIsRising = Brushes.Cyan;
 				ELTENIAStepMAStops3.ColorIsFalling = Brushes.Cyan;
 				ELTENIAStepMAStops3.ColorNeutral = Brushes.Cyan;
@@ -686,7 +686,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			
 				// The StepMA used for entry and exit signals shares StpVALUE and StpLEVEL with the
 				// trailing-stop instance above.
-				StepMaV73Beltazo1 = StepMaV73Beltazo(Close, 10, StpVALUE, StpLEVEL, ELTENIA_MAAverageType2.WMA, thick_value, 0, true, 2);
+				StepMaV73Beltazo1 = StepMaV73Beltazo(Close, 10, StpVALUE, StpLEVEL, ELTENIA_MAAverageType2.WMA, stepMAKv, 0, true, 2);
 				StepMaV73Beltazo1.Plots[0].Brush = Brushes.Yellow;
 				StepMaV73Beltazo1.Plots[1].Brush = Brushes.Transparent;
 				if( WEntry == WEntry_IBX_Calculate_2_TrendMode_input_data_Tyoe.Dchannel_Plus_StpMA

@@ -224,7 +224,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		/// </summary>
 		private double VWAP_1 = 0.7, VWAP_2 = 1.0, VWAP_3 = 1.5;
 		private DateTime currentbartime; 
-		private double thick_value = 0.4;
+		private double stepMAKv = 0.4;
 		private NinjaTrader.NinjaScript.Indicators.ELTENIAPriortDayFibbc ELTENIAPriortDayFibbc1;
 		private NinjaTrader.NinjaScript.Indicators.ELTENIACurrentDayFibbc ELTENIACurrentDayFibbc1;
 		/// <summary>
