@@ -34,11 +34,11 @@ namespace NinjaTrader.NinjaScript.Indicators
 			}
 			else if (State == State.Configure)
 			{
-				// The casts force floating-point division, since 2 / (1 + Period) in ints would be
+				// 2.0 makes the division floating-point, since 2 / (1 + Period) in ints would be
 				// 0. With Period 14, constant1 is 2/15 ≈ 0.133 and constant2 ≈ 0.867, and the two
 				// always sum to 1.
-				constant1		= (double)2 / ( 1 + Period );
-				constant2		= (double)1 - ( (double)2 / ( 1 + Period ) );	
+				constant1		= 2.0 / ( 1 + Period );
+				constant2		= 1 - ( 2.0 / ( 1 + Period ) );	
 			}
           }
 
