@@ -30,7 +30,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 				autoButton.Background = Brushes.Lime;
 				autoButton.Foreground = Brushes.Black;
 				autoButton.BorderBrush = Brushes.Cyan;
-				senderButton.Name = "CloseButton";
 				// This flag records the auto trading state the user chose. The caption and colours
 				// are only its display, and they must change together with the flag so the next
 				// click reads the right caption.
@@ -43,7 +42,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 				autoButton.Background = Brushes.Black;
 				autoButton.Foreground = Brushes.White;
 				autoButton.BorderBrush = Brushes.Cyan;
-				senderButton.Name = "CloseButton";
 				autoButtonClicked = false;
 			}
 			
@@ -53,7 +51,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 				Indi_Exit.Background = Brushes.Black;
 				Indi_Exit.Foreground = Brushes.White;
 				Indi_Exit.BorderBrush = Brushes.Cyan;
-				senderButton.Name = "Indi_Exit";
 				Indi_ExitClicked = false;
 			}
 			
@@ -63,7 +60,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 				Indi_Exit.Background = Brushes.Cyan;
 				Indi_Exit.Foreground = Brushes.Black;
 				Indi_Exit.BorderBrush = Brushes.Cyan;
-				senderButton.Name = "Indi_Exit";
 				Indi_ExitClicked = true;
 			}
 			
@@ -73,7 +69,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 				btnBUYTrades.Background = Brushes.Green;
 				btnBUYTrades.Foreground = Brushes.White;
 				btnBUYTrades.BorderBrush = Brushes.Cyan;
-				senderButton.Name = "btnBUYTrades";
 				btnBUYTradesClicked = true;
 			}
 			else if (senderButton == btnBUYTrades && senderButton.Name == "btnBUYTrades" && (string)senderButton.Content == "Long/On")
@@ -82,7 +77,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 				btnBUYTrades.Background = Brushes.Black;
 				btnBUYTrades.Foreground = Brushes.Lime;
 				btnBUYTrades.BorderBrush = Brushes.Cyan;
-				senderButton.Name = "btnBUYTrades";
 				btnBUYTradesClicked = false;
 			}
 			else if (senderButton == btnSELLTrades && senderButton.Name == "btnSELLTrades" && (string)senderButton.Content == "Short/On")
@@ -91,7 +85,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 				btnSELLTrades.Background = Brushes.Black;
 				btnSELLTrades.Foreground = Brushes.Pink;
 				btnSELLTrades.BorderBrush = Brushes.Cyan;
-				senderButton.Name = "btnSELLTrades";
 				btnSELLTradesClicked = false;
 			}
 			else if (senderButton == btnSELLTrades && senderButton.Name == "btnSELLTrades" && (string)senderButton.Content == "Short/Off")
@@ -100,7 +93,6 @@ namespace NinjaTrader.NinjaScript.Strategies
 				btnSELLTrades.Background = Brushes.Brown;
 				btnSELLTrades.Foreground = Brushes.White;
 				btnSELLTrades.BorderBrush = Brushes.Cyan;
-				senderButton.Name = "btnSELLTrades";
 				btnSELLTradesClicked = true;
 			}
 		}
