@@ -78,7 +78,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			{
 	     		// Every path through this handler returns without placing an order, whatever the
 	     		// condition gives.
-	     		if (EquityOkayToTrade == true && Backtesting == false && Manually_trades_on == false && Position.MarketPosition == MarketPosition.Flat)
+	     		if (EquityOkayToTrade == true && Backtesting == false && Manually_trades_off == false && Position.MarketPosition == MarketPosition.Flat)
 				{ 
 					return;
 					}
@@ -93,7 +93,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 			{
 	     		// Every path through this handler returns without placing an order, whatever the
 	     		// condition gives.
-	     		if (EquityOkayToTrade == true && Backtesting == false && Manually_trades_on == false && Position.MarketPosition == MarketPosition.Flat)
+	     		if (EquityOkayToTrade == true && Backtesting == false && Manually_trades_off == false && Position.MarketPosition == MarketPosition.Flat)
 				{ 
 					return;
 					}
@@ -321,23 +321,22 @@ namespace NinjaTrader.NinjaScript.Strategies
 			var button = sender as System.Windows.Controls.Button;
 			if (button != null)
 			{
-				// The flag is the inverse of the caption: showing "Mkt_Trades-ON" sets
-				// Manually_trades_on to false. The buy and sell handlers check for
-				// Manually_trades_on == false.
+				// Showing "Mkt_Trades-ON" sets Manually_trades_off to false. The buy and sell
+				// handlers check for Manually_trades_off == false.
 				if (Manually_trades.Content == "Mkt_Trades-OFF")
 				{
 					Manually_trades.Content = "Mkt_Trades-ON";
 					Manually_trades.Background = System.Windows.Media.Brushes.Green;
 					Manually_trades.Foreground = System.Windows.Media.Brushes.Yellow;
 					Manually_trades.BorderBrush = System.Windows.Media.Brushes.White;
-					Manually_trades_on = false;
+					Manually_trades_off = false;
 					return;
 				}
 					Manually_trades.Content = "Mkt_Trades-OFF";
 					Manually_trades.Background = System.Windows.Media.Brushes.WhiteSmoke;
 					Manually_trades.Foreground = System.Windows.Media.Brushes.Black;
 					Manually_trades.BorderBrush = System.Windows.Media.Brushes.White;
-					Manually_trades_on = true;
+					Manually_trades_off = true;
 				        return;
 			}
 		}

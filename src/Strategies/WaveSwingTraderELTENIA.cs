@@ -60,7 +60,7 @@ namespace NinjaTrader.NinjaScript.Strategies
 		private bool extraProfitOn = true;
 		private bool Daily_PLPT = true;
 		private bool Daily_LOSST = true;
-		private bool Manually_trades_on = true;
+		private bool Manually_trades_off = true;
 		private bool TIME_ON_OFFT = true;
 		/// <summary>
 		/// Both daily flags start false, the C# default for an unassigned bool field, and nothing
